@@ -1,0 +1,13 @@
+namespace ElectordAnalies.Form_Parts
+{
+    /// <summary>
+    /// Idle is 0, the default value of any unset enumStep field.
+    /// </summary>
+    public enum enumStep
+    {
+        Idle,
+        PcsFirstPnt,
+        PcsPnt,
+        MeaPnt
+    }
+}
