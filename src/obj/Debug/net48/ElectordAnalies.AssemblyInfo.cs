@@ -13,7 +13,7 @@ using System.Reflection;
 [assembly: System.Reflection.AssemblyCompanyAttribute("ElectordAnalies")]
 [assembly: System.Reflection.AssemblyConfigurationAttribute("Debug")]
 [assembly: System.Reflection.AssemblyFileVersionAttribute("1.0.0.0")]
-[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.0.0+5066068ab0cc7442e9b5fef1c76227d175c5dd9d")]
+[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.0.0+81eccf3747fe5906f5107b1fcd40fca2fc889447")]
 [assembly: System.Reflection.AssemblyProductAttribute("ElectordAnalies")]
 [assembly: System.Reflection.AssemblyTitleAttribute("ElectordAnalies")]
 [assembly: System.Reflection.AssemblyVersionAttribute("1.0.0.0")]
