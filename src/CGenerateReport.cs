@@ -7,10 +7,7 @@ using System.Threading;
 using System.Runtime.InteropServices;
 
 using Inspect_Model;
-using ElectordAnalies.util;
 using Inspect_DAL;
-using ElectordAnalies.ElectordInspect;
-using Sys_Plane;
 using ReportOperate.util;
 using Inspect_BLL;
 

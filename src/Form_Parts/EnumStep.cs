@@ -8,6 +8,7 @@ namespace ElectordAnalies.Form_Parts
         Idle,
         PcsFirstPnt,
         PcsPnt,
-        MeaPnt
+        MeaPnt,
+        PreOrg
     }
 }

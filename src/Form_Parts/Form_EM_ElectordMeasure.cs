@@ -731,6 +731,16 @@ namespace ElectordAnalies.Form_Parts
             CPubData.OutTime("MeasureNextPoint--end");
             return nRes;
         }
+
+        /// <summary>
+        /// 结束测量: called from motion callbacks, safe twice; eStep is left to the caller.
+        /// </summary>
+        public void EndMeasure()
+        {
+            cMoveCtl.StopMove();
+            cServerFunction.StopFlashBall();
+            this.Invoke(new Del_ChangControlEnable(SetFormEnable), true);
+        }
         #endregion
 
     }

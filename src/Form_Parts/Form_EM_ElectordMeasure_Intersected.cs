@@ -341,7 +341,7 @@ namespace ElectordAnalies.Form_Parts
 
         /// <summary>
         /// Copies form values into cElectordMeasure and always returns true. The point lists are
-        /// stored by reference.
+        /// stored as copies.
         /// </summary>
         private bool FormToDate()
         {
@@ -356,11 +356,8 @@ namespace ElectordAnalies.Form_Parts
                 CtrlCB_CoordinateAutomaticMode.Checked;
             cElectordMeasure.bManualMode =
                 CtrlCB_CoordinateManualMode.Checked;
-            // Note the pairing here: bUseColorPlane is read from CtrlCB_CoordinateMode. Line 333
-            // sets bCoordinateMode from CtrlCB_MeasureUseColorPlane, which is the reverse of the
-            // pairing used in DataToForm.
             cElectordMeasure.bUseColorPlane =
-                CtrlCB_CoordinateMode.Checked;
+                CtrlCB_MeasureUseColorPlane.Checked;
 
             cElectordMeasure.bUseColor1 =
                 CtrlCB_MeasureUseColor1.Checked;
@@ -388,14 +385,14 @@ namespace ElectordAnalies.Form_Parts
                 CtrlCB_MeasureManualPickPoint.Checked;
             cElectordMeasure.bRibSurfaceAnalyse =
                 CtrlCB_MeasureManualLeiWei.Checked;
-            cElectordMeasure.bCoordinateMode = CtrlCB_MeasureUseColorPlane.Checked;
+            cElectordMeasure.bCoordinateMode = CtrlCB_CoordinateMode.Checked;
 
             cElectordMeasure.dMeasureArea = CPubData.ToDouble(CtrlTB_MeasureArea.Text.ToString());
             cElectordMeasure.dMeasureOutRadius = CPubData.ToDouble(CtrlTB_MeasureOutRadius.Text.ToString());
             cElectordMeasure.dMeasureInRadius = CPubData.ToDouble(CtrlTB_MeasureInRadius.Text.ToString());
             cElectordMeasure.dMeasureOffset = CPubData.ToDouble(CtrlTB_MeasureOffset.Text.ToString());
-            cElectordMeasure.cMeaPntList = cMeaPntList;
-            cElectordMeasure.cPcsPntList = cPcsPntList;
+            cElectordMeasure.cMeaPntList = cMeaPntList.ConvertAll(p => p.Copy());
+            cElectordMeasure.cPcsPntList = cPcsPntList.ConvertAll(p => p.Copy());
             return true;
         }
 

@@ -20,7 +20,7 @@ namespace ElectordAnalies.Form_Parts
 
         /// <summary>
         /// A null argument is ignored and the previous config kept. This must be called before the
-        /// first show, or Load fills nothing and Apply returns false without writing.
+        /// first show, or the show fills nothing and Apply returns false without writing.
         /// </summary>
         public void SetMeasureConfig(CElectordConfig measureConfig)
         {
@@ -55,7 +55,8 @@ namespace ElectordAnalies.Form_Parts
         #region  选择模块坐标（COR）CAD目录
         private void CtrlBtn_SelectCADPath_Click(object sender, EventArgs e)
         {
-            // Set as soon as the browse button is clicked, whether or not a folder is then chosen.
+            // Set as soon as the browse button is clicked, whether or not a folder is then chosen;
+            // cleared on the next show.
             IsPathChange = true;
             string sMouldCoordinateCADDirectoryPath = "";
             if (ShowDialogToSelectDirectory(ref sMouldCoordinateCADDirectoryPath))
@@ -112,23 +113,20 @@ namespace ElectordAnalies.Form_Parts
                 Visible = false;
             }
         }
-        /// <summary>
-        /// Load runs once per instance, so the controls are filled from cConfig only on the first
-        /// show; later shows keep whatever the controls hold.
-        /// </summary>
         private void Form_EM_MeasureConfig_Load(object sender, EventArgs e)
         {
             Language_Load();
-            DataToForm(cConfig);
         }        
         /// <summary>
-        /// Enabling is re-applied on every show because SetOpenType may change the mode between
-        /// shows.
+        /// The controls are filled from cConfig and enabling is re-applied on every show, because
+        /// the instance is reused and SetOpenType may change the mode between shows.
         /// </summary>
         private void Form_EM_MeasureConfig_VisibleChanged(object sender, EventArgs e)
         {
             if (this.Visible)
             {
+                DataToForm(cConfig);
+                IsPathChange = false;
                 FormControlsEnableLoad();
             }
         }

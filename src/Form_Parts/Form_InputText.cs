@@ -9,6 +9,8 @@ namespace ElectordAnalies.Form_Parts
         public Form_InputText()
         {
             InitializeComponent();
+            // Shows the text the caller presets.
+            Load += (s, e) => CtrlBtn_IT_TB_InputData.Text = sInputData;
         }
         /// <summary>
         /// 设置当前窗里的标题
