@@ -24,13 +24,13 @@ namespace ElectordAnalies.Tests
         public static readonly List<string> Messages = new List<string>();
         public static Func<Form, bool> OnDialog;
 
-        static Ui()
+        static void Start()
         {
             var ready = new ManualResetEvent(false);
             var thread = new Thread(() =>
             {
                 marshal = new Control();
-                marshal.CreateControl();
+                IntPtr handle = marshal.Handle;
                 var timer = new System.Windows.Forms.Timer { Interval = 100 };
                 timer.Tick += (s, e) => CloseDialogs();
                 timer.Start();
@@ -45,6 +45,13 @@ namespace ElectordAnalies.Tests
 
         public static void Run(Action action)
         {
+            lock (Messages)
+            {
+                if (marshal == null)
+                {
+                    Start();
+                }
+            }
             Exception error = null;
             marshal.Invoke(new Action(() =>
             {

@@ -66,6 +66,7 @@ namespace ElectordAnalies.Tests
                 var swatch1 = Find<PictureBox>(form, "CtrlPB_Color1");
 
                 colour1.Checked = true;
+                plane.Checked = true;
                 plane.Checked = false;
                 Assert.False(colour1.Enabled);
                 Assert.False(swatch1.Enabled);
