@@ -2,10 +2,12 @@
 # Builds everything and runs the tests under Mono (and Xvfb when there is no display).
 set -eu
 cd "$(dirname "$0")/.."
-dotnet build tests/ElectordAnalies.Tests.csproj -c Debug -nologo -v q
-dotnet build example/ElectordHost.csproj -c Debug -nologo -v q
-runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
-out=tests/bin/Debug/net48
+dotnet build tests/ElectordAnalies.Tests.csproj -c Debug -nologo -v q ${BUILD_ARGS:-}
+dotnet build example/ElectordHost.csproj -c Debug -nologo -v q ${BUILD_ARGS:-}
+out=${TEST_OUT:-tests/bin/Debug/net48}
+# The runner is copied beside the tests so that Application.StartupPath is the add-in's folder.
+cp "$HOME"/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.* "$out"/
+runner="$out/xunit.console.exe"
 xvfb=""
 [ -n "${DISPLAY:-}" ] || xvfb="xvfb-run -a"
 set +e
