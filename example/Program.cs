@@ -16,6 +16,8 @@ namespace ElectordHost
         static void Main()
         {
             Application.EnableVisualStyles();
+            // As a host program does: an error in a window's event is reported, not fatal.
+            Application.ThreadException += (s, e) => Console.Error.WriteLine(e.Exception);
             Form hostWindow = new Form { Text = "CMM host (stand-in)", Width = 1000, Height = 700 };
 
             CWorkSpace workSpace = new CWorkSpace();
@@ -23,6 +25,7 @@ namespace ElectordHost
             CProgramOperatorStandIn programOperator = new CProgramOperatorStandIn(workSpace);
             CMovePartStandIn machine = new CMovePartStandIn();
             server.cOwnerForm = hostWindow;
+            CPubData.cMovePart = machine;
 
             CElectordAnaliesManager manager = new CElectordAnaliesManager();
             server.fpGetElectordConfig = manager.GetElectordMeasureConfig;

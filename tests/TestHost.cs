@@ -22,6 +22,7 @@ namespace ElectordAnalies.Tests
     {
         static Control marshal;
         public static readonly List<string> Messages = new List<string>();
+        public static readonly List<Exception> EventErrors = new List<Exception>();
         public static Func<Form, bool> OnDialog;
 
         static void Start()
@@ -29,6 +30,8 @@ namespace ElectordAnalies.Tests
             var ready = new ManualResetEvent(false);
             var thread = new Thread(() =>
             {
+                // As a host program does: an error in a window's event is kept, not fatal.
+                Application.ThreadException += (s, e) => EventErrors.Add(e.Exception);
                 marshal = new Control();
                 IntPtr handle = marshal.Handle;
                 var timer = new System.Windows.Forms.Timer { Interval = 100 };
@@ -126,6 +129,7 @@ namespace ElectordAnalies.Tests
         {
             Program = new CProgramOperatorStandIn(WorkSpace) { bShowMessages = false };
             Server.cOwnerForm = HostWindow;
+            Inspect_Model.CPubData.cMovePart = Machine;
             Server.fpGetElectordConfig = Manager.GetElectordMeasureConfig;
             Server.fpGetElectordConfigFileFullPath = Manager.GetElectordConfigFileFullPath;
             Server.fpGetModelName = Manager.GetModelName;

@@ -174,7 +174,7 @@ namespace Inspect_Model
     public enum enumPartStatus
     {
         Free = 0,
-        Idle,
+        Idle = Free,
         Doing
     }
     public enum enumPathType
