@@ -1,6 +1,7 @@
 // Part of the ReportOperate.util stand-in: Excel's PDF export, as plain text pages. A page is a band of the print
 // area (else A1 to the last used cell) between page breaks, taken down then over; each becomes an A4 page holding
-// its cells' texts in Helvetica (characters outside ASCII written as '?').
+// its cells' texts: ASCII in Helvetica, other characters (the template's Chinese labels) in the standard Chinese
+// font STSong-Light, not embedded.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -49,13 +50,18 @@ namespace ReportOperate.util
 
             List<string> objects = new List<string>();
             objects.Add("<< /Type /Catalog /Pages 2 0 R >>");
-            string sKids = string.Join(" ", Enumerable.Range(0, contents.Count).Select(i => (4 + 2 * i) + " 0 R"));
+            string sKids = string.Join(" ", Enumerable.Range(0, contents.Count).Select(i => (7 + 2 * i) + " 0 R"));
             objects.Add("<< /Type /Pages /Kids [" + sKids + "] /Count " + contents.Count + " >>");
             objects.Add("<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica /Encoding /WinAnsiEncoding >>");
+            objects.Add("<< /Type /Font /Subtype /Type0 /BaseFont /STSong-Light /Encoding /UniGB-UCS2-H /DescendantFonts [5 0 R] >>");
+            objects.Add("<< /Type /Font /Subtype /CIDFontType0 /BaseFont /STSong-Light /CIDSystemInfo << /Registry (Adobe) "
+                + "/Ordering (GB1) /Supplement 2 >> /FontDescriptor 6 0 R /DW 1000 >>");
+            objects.Add("<< /Type /FontDescriptor /FontName /STSong-Light /Flags 6 /FontBBox [-25 -254 1000 880] /ItalicAngle 0 "
+                + "/Ascent 880 /Descent -120 /CapHeight 880 /StemV 93 >>");
             for (int i = 0; i < contents.Count; i++)
             {
-                objects.Add("<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Resources << /Font << /F1 3 0 R >> >> /Contents "
-                    + (5 + 2 * i) + " 0 R >>");
+                objects.Add("<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Resources << /Font << /F1 3 0 R /F2 4 0 R >> >> "
+                    + "/Contents " + (8 + 2 * i) + " 0 R >>");
                 objects.Add("<< /Length " + contents[i].Length + " >>\nstream\n" + contents[i] + "\nendstream");
             }
             StringBuilder pdf = new StringBuilder("%PDF-1.4\n");
@@ -103,8 +109,7 @@ namespace ReportOperate.util
                 top[r - rows[0] + 1] = top[r - rows[0]] + sheet.Row(r).Height;
             }
             double dScale = Math.Min(1, Math.Min((PageWidth - 2 * Margin) / left.Last(), (PageHeight - 2 * Margin) / top.Last()));
-            StringBuilder sb = new StringBuilder();
-            sb.Append(string.Format(CultureInfo.InvariantCulture, "BT /F1 {0:0.##} Tf\n", 9 * dScale));
+            StringBuilder sb = new StringBuilder("BT\n");
             for (int r = rows[0]; r <= rows[1]; r++)
             {
                 for (int c = cols[0]; c <= cols[1]; c++)
@@ -116,11 +121,31 @@ namespace ReportOperate.util
                     }
                     double dX = Margin + (left[c - cols[0]] + 2) * dScale;
                     double dY = PageHeight - Margin - (top[r - rows[0] + 1] - 4) * dScale;
-                    sb.Append(string.Format(CultureInfo.InvariantCulture, "1 0 0 1 {0:0.##} {1:0.##} Tm ({2}) Tj\n", dX, dY, Escape(sText)));
+                    sb.Append(string.Format(CultureInfo.InvariantCulture, "1 0 0 1 {0:0.##} {1:0.##} Tm", dX, dY));
+                    // Runs of ASCII and of other characters, each in its font, one after the other.
+                    for (int n = 0; n < sText.Length;)
+                    {
+                        bool bAscii = IsAscii(sText[n]);
+                        int nEnd = n;
+                        while (nEnd < sText.Length && IsAscii(sText[nEnd]) == bAscii)
+                        {
+                            nEnd++;
+                        }
+                        string sRun = sText.Substring(n, nEnd - n);
+                        sb.Append(string.Format(CultureInfo.InvariantCulture, " /F{0} {1:0.##} Tf {2} Tj",
+                            bAscii ? 1 : 2, 9 * dScale, bAscii ? "(" + Escape(sRun) + ")" : Hex(sRun)));
+                        n = nEnd;
+                    }
+                    sb.Append("\n");
                 }
             }
             sb.Append("ET");
             return sb.ToString();
+        }
+
+        private static bool IsAscii(char ch)
+        {
+            return ch >= ' ' && ch <= '~';
         }
 
         private static string Escape(string sText)
@@ -130,18 +155,22 @@ namespace ReportOperate.util
             {
                 if (ch == '(' || ch == ')' || ch == '\\')
                 {
-                    sb.Append('\\').Append(ch);
+                    sb.Append('\\');
                 }
-                else if (ch < ' ' || ch > '~')
-                {
-                    sb.Append('?');
-                }
-                else
-                {
-                    sb.Append(ch);
-                }
+                sb.Append(ch);
             }
             return sb.ToString();
+        }
+
+        // UCS-2 big-endian codes for UniGB-UCS2-H; control characters and surrogates as '?'.
+        private static string Hex(string sText)
+        {
+            StringBuilder sb = new StringBuilder("<");
+            foreach (char ch in sText)
+            {
+                sb.Append(((int)(ch < ' ' || char.IsSurrogate(ch) ? '?' : ch)).ToString("X4"));
+            }
+            return sb.Append(">").ToString();
         }
     }
 }
