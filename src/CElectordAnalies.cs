@@ -45,7 +45,7 @@ namespace ElectordAnalies
 
         private static string ToText(double dValue)
         {
-            return dValue.ToString(CultureInfo.InvariantCulture);
+            return dValue.ToString("R", CultureInfo.InvariantCulture);
         }
     }
 }

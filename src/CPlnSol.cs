@@ -94,7 +94,8 @@ namespace ElectordAnalies
         }
 
         /// <summary>
-        /// Writes the part rows to {path}\{name}.PlnSol; false when name or path is empty.
+        /// Writes the part rows to {path}\{name}.PlnSol, creating the folder; false when name or
+        /// path is empty.
         /// </summary>
         public bool WriteData()
         {
@@ -116,6 +117,7 @@ namespace ElectordAnalies
                         cData.bOk, cData.sSender, cData.sInspector, cData.sCheckTime));
                 }
             }
+            Directory.CreateDirectory(sPlnSolPath);
             cText.Save(GetSolFile());
             return true;
         }

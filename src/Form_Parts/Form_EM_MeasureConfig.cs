@@ -94,20 +94,22 @@ namespace ElectordAnalies.Form_Parts
 
         #region 窗体取消按钮
         /// <summary>
-        /// Edits stay in the controls but are not written to the config.
+        /// Edits are not written to the config. Closed, not hidden: Mono leaves the owner
+        /// disabled when a modal dialog is only hidden.
         /// </summary>
         private void CtrlBtn_Cancel_Click(object sender, EventArgs e)
         {
-            Visible = false;
+            Close();
         }
         #endregion
 
         #region 窗体操作事件
         private void Form_EM_MeasureConfig_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Only a user close is turned into a hide, so the instance and its control values
-            // survive for the next show; other close reasons still close the form.
-            if (CloseReason.UserClosing == e.CloseReason)
+            // A user close of a modeless show is turned into a hide, so the instance survives for
+            // the next show; a modal show (the manager's) closes, which keeps the instance too
+            // (Mono leaves the owner disabled when a modal dialog is only hidden).
+            if (CloseReason.UserClosing == e.CloseReason && !Modal)
             {
                 e.Cancel = true;
                 Visible = false;
@@ -127,6 +129,8 @@ namespace ElectordAnalies.Form_Parts
             {
                 DataToForm(cConfig);
                 IsPathChange = false;
+                // Mono keeps the last show's result; a Cancel after an earlier Apply gave OK.
+                DialogResult = DialogResult.None;
                 FormControlsEnableLoad();
             }
         }
