@@ -26,6 +26,7 @@ namespace ElectordHost
             CMovePartStandIn machine = new CMovePartStandIn();
             server.cOwnerForm = hostWindow;
             CPubData.cMovePart = machine;
+            CPubData.fpShowException = programOperator.AddException;
 
             CElectordAnaliesManager manager = new CElectordAnaliesManager();
             server.fpGetElectordConfig = manager.GetElectordMeasureConfig;

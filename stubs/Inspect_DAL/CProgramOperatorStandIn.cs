@@ -37,7 +37,12 @@ namespace Inspect_DAL
             cExceptionList.Add(cException);
             if (bShowMessages)
             {
-                MessageBox.Show(cException.sDetail.Length > 0 ? cException.sMessage + "\n" + cException.sDetail : cException.sMessage);
+                string sText = cException.sMessage;
+                if (cException.sDetail.Length > 0)
+                {
+                    sText += "\n" + cException.sDetail;
+                }
+                MessageBox.Show(sText);
             }
         }
 

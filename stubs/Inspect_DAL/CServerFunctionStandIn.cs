@@ -26,7 +26,7 @@ namespace Inspect_DAL
         public Func<string, int> fpExecuteReportOutput;
 
         public IWin32Window cOwnerForm;
-        // Point name prefixes (the add-in's own are not visible here).
+        // Point name prefixes: the add-in's, read from its config file when a model loads.
         public string sPcsPerfix = "PCS";
         public string sMeaPerfix = "MEA";
         public string sProbeTip = "A0B0";
@@ -150,6 +150,12 @@ namespace Inspect_DAL
             if (!File.Exists(sFile))
             {
                 return -1;
+            }
+            if (fpGetElectordConfigFileFullPath != null)
+            {
+                CIniFile cIni = new CIniFile(fpGetElectordConfigFileFullPath());
+                sPcsPerfix = cIni.ReadIniFile("ElectordAnalies", "sPcsPerfix", sPcsPerfix);
+                sMeaPerfix = cIni.ReadIniFile("ElectordAnalies", "sMeaPerfix", sMeaPerfix);
             }
             cBasePnts.Clear();
             cMeaPnts.Clear();
@@ -383,8 +389,8 @@ namespace Inspect_DAL
             cSaftyPlanes = new List<CSaftyPlane>(cList);
         }
 
-        public int SetProbeToVC(string sProbe, string sTip, double p0, double x, double y, double z, double i0, double j0, double k0,
-            double i90, double j90, double k90, double dRadius, bool bPrimary)
+        public int SetProbeToVC(string sProbe, string sTip, double p0, double x, double y, double z, double i0, double j0,
+            double k0, double i90, double j90, double k90, double dRadius, bool bPrimary)
         {
             return 0;
         }
@@ -493,7 +499,8 @@ namespace Inspect_DAL
         {
         }
 
-        public void DisplayPickPointMarker(int nType, double dx, double dy, double dz, double di, double dj, double dk, int r, int g, int b)
+        public void DisplayPickPointMarker(int nType, double dx, double dy, double dz, double di, double dj, double dk,
+            int r, int g, int b)
         {
         }
 

@@ -65,7 +65,8 @@ namespace Inspect_DAL
         void Path_Refresh(int nMode = 0);
         void showElectordPointBall(enumElectordPointType eType, List<CElectordPoint> cList);
         void DeletePointMarker(int nType, int nIndex, bool bAll);
-        void DisplayPickPointMarker(int nType, double dx, double dy, double dz, double di, double dj, double dk, int r, int g, int b);
+        void DisplayPickPointMarker(int nType, double dx, double dy, double dz, double di, double dj, double dk,
+            int r, int g, int b);
         void SetPointSelected(enumElectordPointType eType, int nIndex, bool bSelected);
         int DeleteElectordPoint(enumElectordPointType eType, int nIndex, bool bAll);
         void StopFlashBall();
