@@ -6,7 +6,8 @@ dotnet build tests/ElectordAnalies.Tests.csproj -c Debug -nologo -v q ${BUILD_AR
 dotnet build example/ElectordHost.csproj -c Debug -nologo -v q ${BUILD_ARGS:-}
 out=${TEST_OUT:-tests/bin/Debug/net48}
 # The runner is copied beside the tests so that Application.StartupPath is the add-in's folder.
-cp "$HOME"/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.* "$out"/
+packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
+cp "$packages"/xunit.runner.console/2.9.3/tools/net48/xunit.* "$out"/
 runner="$out/xunit.console.exe"
 xvfb=""
 [ -n "${DISPLAY:-}" ] || xvfb="xvfb-run -a"

@@ -289,7 +289,7 @@ namespace ElectordAnalies.Form_Parts
             }
 
             int nIndex = CPublicHolder.cMeaPointList.Count;
-            if (nIndex < 0)
+            if (nIndex <= 0)
             {
                 return 0;
             }

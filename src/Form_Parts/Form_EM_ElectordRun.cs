@@ -281,9 +281,9 @@ namespace ElectordAnalies.Form_Parts
                 if (this.InvokeRequired)
                 {
                     Def_Close fn = new Def_Close(this.CloseForm);
-                    // BeginInvoke, so a closing request from the measuring thread does not wait
-                    // for the form to close.
-                    this.BeginInvoke(fn, new object[] { });
+                    // Invoke: the close (and the stop it makes) is done before the measuring
+                    // thread goes on, e.g. to the measuring points' step.
+                    this.Invoke(fn, new object[] { });
                 }
                 else
                 {
