@@ -282,6 +282,13 @@ namespace ElectordAnalies.Tests
                 Call(Mea(window), "OnKeyDown", new KeyEventArgs(Keys.Delete));
                 Assert.Equal(new[] { "MEA1", "MEA4", "MEA6", "MEA3" }, Column(Mea(window)));
                 Assert.Equal(Column(Mea(window)), window.cMeaPntList.Select(p => p.sName));
+                // The measuring menu's 删除点 does the same for two rows.
+                Mea(window).ClearSelection();
+                Mea(window).Rows[0].Selected = true;
+                Mea(window).Rows[2].Selected = true;
+                Menu(window, "CtrlTSMI_MeaDeletePoint");
+                Assert.Equal(new[] { "MEA4", "MEA3" }, Column(Mea(window)));
+                Assert.Equal(Column(Mea(window)), window.cMeaPntList.Select(p => p.sName));
 
                 // Coordinate menu: delete the row a right click chose, then the unticked ones.
                 Call(Pcs(window), "OnCellMouseDown", new DataGridViewCellMouseEventArgs(1, 2, 0, 0,

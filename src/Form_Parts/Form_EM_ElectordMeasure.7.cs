@@ -248,6 +248,7 @@ namespace ElectordAnalies.Form_Parts
         }
         private void CtrlTSMI_MeaDeletePoint_Click(object sender, EventArgs e)
         {
+            CtrlDGV_MeasurePoint_KeyDown(sender, new KeyEventArgs(Keys.Delete));
         }
 
         private void CtrlTSMI_MeaClearNoSelect_Click(object sender, EventArgs e)
