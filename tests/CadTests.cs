@@ -401,6 +401,20 @@ namespace ElectordAnalies.Tests
                     lines = File.ReadAllLines(file);
                     Assert.Equal(18, lines.Count(l => l.StartsWith("CALL/M(PCD_AUTO_VECTOR_POINT_605),(")));
                     Assert.DoesNotContain("ENDMES", lines);
+
+                    // A reopened window holds no point until the next load.
+                    window.Close();
+                    host.Manager.OpenElectordMeasureForm();
+                    Click(window, "CtrlBtn_OutputDMIS");
+                    Assert.DoesNotContain(File.ReadAllLines(file), l => l.StartsWith("CALL/"));
+                    Click(window, "CtrlBtn_GenerateProgram");
+                    Assert.Empty(host.WorkSpace.cEleList);
+                    Find<ComboBox>(window, "CtrlComb_WorkpieceName").SelectedItem = "E001";
+                    Find<ComboBox>(window, "CtrlComb_WorkpieceNo").SelectedItem = "E001-01.prt";
+                    Click(window, "CtrlBtn_WorkpieceLoad");
+                    Assert.Equal(PcsNames, Column(Pcs(window)));
+                    Assert.Equal(Column(Mea(window)), window.cMeaPntList.Select(p => p.sName));
+                    Assert.Equal(6, window.cMeaPntList.Count);
                 }
                 finally
                 {

@@ -215,6 +215,8 @@ namespace ElectordAnalies.Form_Parts
             this.cMoveCtl.StopMove();
             this.CtrlDGV_MeasurePoint.Rows.Clear();
             this.CtrlDGV_CoordinatePoint.Rows.Clear();
+            this.cMeaPntList.Clear();
+            this.cPcsPntList.Clear();
             this.nCurrentRunningIndex = -1;
             this.cMeasuringPnt = null;
             this.eStep = enumStep.Idle;
