@@ -292,28 +292,32 @@ namespace ElectordAnalies
             // at START.
             if (sCmdValue.Contains("OUTPUTREPORT_SAVEPDF_") == true)
             {
-                cGenerateReport.dZError = formElectordMeasure.dFantness;
-                cGenerateReport.dAngle = formElectordMeasure.dAngle;
                 if ("OUTPUTREPORT_SAVEPDF_ONEPAGE" == sCmdValue)
                 {
+                    cGenerateReport.dZError = formElectordMeasure.dFantness;
+                    cGenerateReport.dAngle = formElectordMeasure.dAngle;
                     return cGenerateReport.GenerateOnePageReport(sProName, formElectordMeasure.cMeaPntList, formElectordMeasure.cPcsPntList,true);
                 }
                 if ("OUTPUTREPORT_SAVEPDF_START" == sCmdValue) 
                 {
+                    cGenerateReport.dZError = formElectordMeasure.dFantness;
+                    cGenerateReport.dAngle = formElectordMeasure.dAngle;
                     cGenerateReport.SetMeasuredData(formElectordMeasure.cMeaPntList, formElectordMeasure.cPcsPntList);
                 }               
                 return cGenerateReport.GenerateMultiPagesReport(sCmdValue,sProName);
             }
             else if (sCmdValue.Contains("OUTPUTREPORT_SAVEExcel_") == true)
             {
-                cGenerateReport.dZError = formElectordMeasure.dFantness;
-                cGenerateReport.dAngle = formElectordMeasure.dAngle;
                 if ("OUTPUTREPORT_SAVEExcel_ONEPAGE" == sCmdValue)
                 {
+                    cGenerateReport.dZError = formElectordMeasure.dFantness;
+                    cGenerateReport.dAngle = formElectordMeasure.dAngle;
                     return cGenerateReport.GenerateOnePageReport(sProName, formElectordMeasure.cMeaPntList, formElectordMeasure.cPcsPntList, false);
                 }
                 if ("OUTPUTREPORT_SAVEExcel_START" == sCmdValue)
                 {
+                    cGenerateReport.dZError = formElectordMeasure.dFantness;
+                    cGenerateReport.dAngle = formElectordMeasure.dAngle;
                     cGenerateReport.SetMeasuredData(formElectordMeasure.cMeaPntList, formElectordMeasure.cPcsPntList);
                 }                
                 return cGenerateReport.GenerateMultiPagesExcelReport(sCmdValue,sProName); 

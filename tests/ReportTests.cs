@@ -193,6 +193,12 @@ namespace ElectordAnalies.Tests
         {
             Ui.Run(() =>
             {
+                // Before the window exists MID and END are refused with a message.
+                var bare = new TestHost();
+                Assert.Equal(-1, bare.Manager.GenerateOutputReport("OUTPUTREPORT_SAVEPDF_MID", "P"));
+                Assert.Equal(-1, bare.Manager.GenerateOutputReport("OUTPUTREPORT_SAVEExcel_END", "P"));
+                Assert.Equal(new[] { "请先选择一个模型载入", "请先选择一个模型载入" }, bare.Program.cExceptionList.Select(e => e.sMessage));
+
                 var r = new Report();
                 try
                 {
