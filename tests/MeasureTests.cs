@@ -317,6 +317,17 @@ namespace ElectordAnalies.Tests
                 Assert.Equal("MEA7", mea.Rows[6].Cells[1].Value);
                 Assert.Equal(0.1, DT(mea.Rows[6]));
                 Assert.NotNull(host.WorkSpace.FindEleBase("MEA7"));
+
+                // A second touch makes a second measured row; then the window is idle again.
+                host.Machine.HandTouch(-3, 3, 10, 0, 0, 1);
+                Assert.Equal(0, host.Manager.AddMeasuredPntTrigger());
+                Assert.Equal("MEA8", mea.Rows[7].Cells[1].Value);
+                Assert.Equal(0.1, DT(mea.Rows[7]));
+                Assert.NotNull(host.WorkSpace.FindEleBase("MEA8"));
+                string s = "";
+                host.Manager.Electord_ExcuCmd("M-MEASURE-STATE", ref s);
+                Assert.Equal("Idle", s);
+                Assert.Equal(0, host.Manager.Electord_ExcuCmd("M-GOTO-SAFTY-POS", ref s));
             });
         }
 

@@ -388,9 +388,12 @@ namespace ElectordAnalies.Form_Parts
                 cTouch.nPntNum = 1;
                 cMeasuringGeoPnt.cCreateData.AutoTouch().bManualPath = true;
 
+                enumStep eLastStep = eStep;
                 eStep = enumStep.MeaPnt;
 
                 CreatePointElement2("");
+                eStep = eLastStep;
+                CPublicHolder.ClearMeasuredPoint();
                 return 0;
             }
             else
