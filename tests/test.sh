@@ -12,7 +12,7 @@ runner="$out/xunit.console.exe"
 xvfb=""
 [ -n "${DISPLAY:-}" ] || xvfb="xvfb-run -a"
 set +e
-MONO_IOMAP=all $xvfb mono "$runner" "$out/ElectordAnalies.Tests.dll" -noshadow -appdomains denied -parallel none -xml "$out/results.xml" "$@"
+MONO_IOMAP=all MONO_VISUAL_STYLES=gtkplus $xvfb mono "$runner" "$out/ElectordAnalies.Tests.dll" -noshadow -appdomains denied -parallel none -xml "$out/results.xml" "$@"
 rc=$?
 set -e
 python3 - "$out/results.xml" <<'PY'
