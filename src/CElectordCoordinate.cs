@@ -163,6 +163,11 @@ namespace ElectordAnalies
                 if (0 > CreateIntersectionPoint(MidLines, ref cThirdAxisPoint))
                     return -3;
             }
+            else
+            {
+                // No other count of side points gives a second axis.
+                return -2;
+            }
 
             //开始设置部件坐标系，第一轴为平面的矢量
             int index2 = SetPcsFirstAxisData(cPlane);

@@ -132,7 +132,9 @@ namespace ElectordAnalies.Tests
         {
             Ui.Run(() =>
             {
+                Directory.CreateDirectory(Path.Combine(cad, "E.02"));
                 Load();
+                Assert.Equal(new[] { "E.02", "E001" }, Find<ComboBox>(window, "CtrlComb_WorkpieceName").Items.Cast<string>().OrderBy(n => n));
                 Assert.Equal(PcsNames, Column(Pcs(window)));
                 Assert.Equal(new[] { "MEA1", "MEA2", "MEA3", "MEA4", "MEA5", "MEA6" }, Column(Mea(window)));
                 Assert.All(Column(Mea(window), 2), p => Assert.Equal("A0B0", p));

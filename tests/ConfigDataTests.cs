@@ -293,7 +293,16 @@ namespace ElectordAnalies.Tests
                 Assert.Equal(new object[] { "MEA1", "MEA2", "MEA3" }, MeasureGrid(window).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value));
                 serial = "SN-8";
                 Assert.Equal(-1, host.Manager.Electord_ExcuCmd("M-OPEN-SW", ref serial));
+
+                // A plan named in the settings with its extension finds the same part folder.
                 window.Close();
+                var second = new TestHost();
+                second.Manager.GetElectordMeasureConfig().sPlnSol = "Plan1.PlnSol";
+                second.Manager.OpenElectordMeasureForm();
+                serial = "SN-7";
+                Assert.Equal(0, second.Manager.Electord_ExcuCmd("M-OPEN-SW", ref serial));
+                Assert.Equal(3, MeasureGrid(second.Manager.formElectordMeasure).Rows.Count);
+                second.Manager.formElectordMeasure.Close();
             }));
         }
 

@@ -153,9 +153,10 @@ namespace ElectordAnalies.Tests
         /// Measures with accurate setup: the coordinate points, then the measuring points, on a
         /// part at Offset; the run window closes when the last row is measured.
         /// </summary>
-        static Form_EM_ElectordMeasure MeasureAll(TestHost host)
+        static Form_EM_ElectordMeasure MeasureAll(TestHost host, Action<Form_EM_ElectordMeasure> loaded = null)
         {
             Form_EM_ElectordMeasure w = Load(host);
+            loaded?.Invoke(w);
             SaveFixture();
             WindowTests.Find<CheckBox>(w, "CtrlCB_CoordinateAccurateEstablishCoordinate").Checked = true;
             WindowTests.Find<Button>(w, "CtrlBtn_Measure").PerformClick();
@@ -172,7 +173,8 @@ namespace ElectordAnalies.Tests
             {
                 Sink(host, 15, 0.04);
                 Sink(host, 17, -0.06);
-                Form_EM_ElectordMeasure w = MeasureAll(host);
+                // The run window lists the names trimmed; it still closes after the last one.
+                Form_EM_ElectordMeasure w = MeasureAll(host, loaded => loaded.cMeaPntList[5].sName += " ");
 
                 // FIX_1 puts the model onto the part; the coordinate points then lie on it.
                 Assert.True(CPublicHolder.cPcsManage.cPcsManageData.IsExist("FIX_1", enumPcsType.Csy));
@@ -184,6 +186,18 @@ namespace ElectordAnalies.Tests
                 string sState = "";
                 host.Manager.Electord_ExcuCmd("M-MEASURE-STATE", ref sState);
                 Assert.Equal("Idle", sState);
+
+                // Check only: the flatness is the highest top point less the lowest.
+                Sink(host, 1, -0.02);
+                Sink(host, 2, 0.03);
+                WindowTests.Find<CheckBox>(w, "CtrlCB_CoordinateOnlyMeasure").Checked = true;
+                Click(w, "CtrlBtn_Measure");
+                Assert.True(Ui.WaitFor(() => Math.Round(w.dFantness, 6) == 0.05, 15000));
+                Assert.True(Ui.WaitFor(() =>
+                {
+                    host.Manager.Electord_ExcuCmd("M-MEASURE-STATE", ref sState);
+                    return "Idle" == sState && !RunWindow(w).Visible;
+                }, 15000));
             });
         }
 
@@ -206,6 +220,22 @@ namespace ElectordAnalies.Tests
                 AssertActiveSystem("FIX_1", Offset);
                 Assert.Equal(0, w.dFantness, 6);
                 Assert.Equal(0, DT(Grid(w, "CtrlDGV_MeasurePoint").Rows[0]), 3);
+            });
+        }
+
+        [Fact]
+        public void SidePointsThatGiveNoSecondAxisAreRefusedWithTheSetupMessage()
+        {
+            WithHost(Top + "B 20 8 -5 1 0 0\nB 20 -8 -5 1 0 0\nB -20 8 -5 -1 0 0\nB -20 -8 -5 -1 0 0\nB 8 20 -5 0 1 0\nB -8 20 -5 0 1 0\nB 8 -20 -5 0 -1 0\nM 0 0 10 0 0 1\n", Offset, host =>
+            {
+                Form_EM_ElectordMeasure w = Load(host);
+                SaveFixture();
+                CPubData.cLastException = null;
+                WindowTests.Find<CheckBox>(w, "CtrlCB_CoordinateAccurateEstablishCoordinate").Checked = true;
+                Click(w, "CtrlBtn_Measure");
+                Assert.True(Ui.WaitFor(() => CPubData.cLastException != null, 15000));
+                Assert.Equal("坐标系建立失败!", CPubData.cLastException.sMessage);
+                Assert.False(CPublicHolder.cPcsManage.cPcsManageData.IsExist("FIX_1", enumPcsType.Csy));
             });
         }
 
@@ -292,6 +322,15 @@ namespace ElectordAnalies.Tests
                 double[] dOffset = host.Manager.GetElectordMeasureConfig().dPcsOffset;
                 Assert.Equal(new[] { 0.3, -0.2, -2.9 }, dOffset.Select(d => Math.Round(d, 6)).ToArray());
                 Assert.Equal(0, w.dAngle, 6);
+
+                // The base corner takes one touch on an X face, one on a Y face and one on the top.
+                WindowTests.Find<RadioButton>(w, "CtrlCB_CoordinateMode").Checked = true;
+                host.Machine.HandTouch(20, 0, -5, 1, 0, 0);
+                host.Machine.HandTouch(-20, 0, -5, -1, 0, 0);
+                host.Machine.HandTouch(0, 0, 0, 0, 0, 1);
+                Click(w, "CtrlBtn_Measure");
+                Assert.Empty(w.OwnedForms.OfType<Form_EM_ElectordRun>());
+                Assert.Equal(0, CPublicHolder.cMeaPointList.Count);
             });
         }
 

@@ -190,9 +190,8 @@ namespace ElectordAnalies.Form_Parts
 				{
 					for (int t = 0; t < dirs.Length; t++)
 					{
-						// GetFileNameWithoutExtension drops anything after the last dot, so a
-						// folder named "A.01" is listed as "A".
-						string v = Path.GetFileNameWithoutExtension(dirs[t]);
+						// The whole folder name, so a folder named "A.01" is listed as "A.01".
+						string v = Path.GetFileName(dirs[t]);
 						pathList.Add(v);
 						nCout++;
 

@@ -563,9 +563,10 @@ namespace ElectordAnalies.Form_Parts
             dAngle = 0;
             dFantness = 0;
 
-            // Flatness here is the largest distance from the first Z point found, not max minus
-            // min. For example, Z values 0, 0.02 and -0.03 give 0.03.
+            // Flatness is the highest Z point less the lowest, as in ReEvalPcsPoint. For example,
+            // Z values 0, 0.02 and -0.03 give 0.05.
             double dZmax = 0;
+            double dZmin = 0;
             bool bFirst = false;
             for (int i = 0; i < cPcsPntList.Count; i++)
             {
@@ -579,14 +580,14 @@ namespace ElectordAnalies.Form_Parts
                         if (!bFirst)
                         {
                             dZmax = ele.cData.NormGeo().Z.dActualValue;
+                            dZmin = dZmax;
                             bFirst = true;
                         }
                         else
                         {
-                            if (Math.Abs(dZmax - ele.cData.NormGeo().Z.dActualValue) > dFantness)
-                            {
-                                dFantness = Math.Abs(dZmax - ele.cData.NormGeo().Z.dActualValue);
-                            }
+                            dZmax = Math.Max(dZmax, ele.cData.NormGeo().Z.dActualValue);
+                            dZmin = Math.Min(dZmin, ele.cData.NormGeo().Z.dActualValue);
+                            dFantness = dZmax - dZmin;
                         }
                     }
                 }

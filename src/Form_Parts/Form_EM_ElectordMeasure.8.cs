@@ -532,11 +532,11 @@ namespace ElectordAnalies.Form_Parts
                     sPartName = cPlnSol.lModulInfo[i].sPartName;
                     if (cPlnSol.sPlnSolPath.EndsWith("\\") == true)
                     {
-                        sPath = cPlnSol.sPlnSolPath + cPlnSol.sPlnSolName;
+                        sPath = cPlnSol.sPlnSolPath + cPlnSol.GetOnlySolName();
                     }
                     else
                     {
-                        sPath = cPlnSol.sPlnSolPath + "\\" + cPlnSol.sPlnSolName;
+                        sPath = cPlnSol.sPlnSolPath + "\\" + cPlnSol.GetOnlySolName();
                     }
                     sTip = cPlnSol.lModulInfo[i].sPartTip;
                     return 0;

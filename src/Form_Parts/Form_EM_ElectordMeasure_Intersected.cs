@@ -115,9 +115,9 @@ namespace ElectordAnalies.Form_Parts
                     iIntersectCount++;
                 }
             }
-            // The count must be exactly 3. Four hits, such as both X faces plus Y and Z, are
-            // rejected even though every axis is covered.
-            if (3 == iIntersectCount)
+            // The count must be exactly 3, one hit on X, one on Y and one on Z. Four hits, such as
+            // both X faces plus Y and Z, are rejected even though every axis is covered.
+            if (3 == iIntersectCount && (bPlanesX1 || bPlanesX2) && (bPlanesY1 || bPlanesY2) && bPlanesZ1)
             {
                 double[] dOffset = new double[] { dMeaPos[0], dMeaPos[1], dMeaPos[2] };
                 // The CAD centre is read and the machine coordinate system is loaded before the

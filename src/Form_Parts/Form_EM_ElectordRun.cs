@@ -269,7 +269,8 @@ namespace ElectordAnalies.Form_Parts
                 }
                 else
                 {
-                    CtrlCombo_SNR_StateInfo.SelectedItem = sNodeName;
+                    // The items are trimmed names (AddToList).
+                    CtrlCombo_SNR_StateInfo.SelectedItem = sNodeName.Trim();
                 }
             }
             catch (Exception) { }
@@ -451,9 +452,9 @@ namespace ElectordAnalies.Form_Parts
                     return 0;
                 }
                 string selItem = sSelNode.Trim();
-                // The combo items were trimmed in AddToList, so the selection is compared trimmed
-                // as well.
-                int findIndex = RunList.FindIndex(q => q.Equals(selItem)) + 1;
+                // The combo items were trimmed in AddToList, so the list entries are compared
+                // trimmed as well.
+                int findIndex = RunList.FindIndex(q => q.Trim().Equals(selItem)) + 1;
                 // A selection that is not in RunList, or an empty one, counts as 0 percent.
                 if (findIndex <= 0)
                 {
