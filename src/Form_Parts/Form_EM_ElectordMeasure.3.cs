@@ -538,12 +538,14 @@ namespace ElectordAnalies.Form_Parts
             {
                 string strException = "请先选择一个模型载入";
                 cProgramOperator.AddException(new CExceptionBase(enumExcType.Unknown, strException));
+                this.Cursor = Cursors.Default;
                 return;
             }
             double tempNormalT = CPubData.ToDouble(CtrlTB_NormalT.Text);
             if (tempNormalT >= CPubData.dZero)
             {
                 MessageBox.Show(this, "火花位数值输入不正确！");
+                this.Cursor = Cursors.Default;
                 return;
             }
             cConfig.dNormalT = tempNormalT;
@@ -583,6 +585,7 @@ namespace ElectordAnalies.Form_Parts
                 // If there are no measure groups, nothing is output and no data is saved.
                 if (I <= 0)
                 {
+                    this.Cursor = Cursors.Default;
                     return;
                 }  //用来判断检测点组存不存在
 

@@ -446,13 +446,14 @@ namespace ElectordAnalies.Form_Parts
                     // name is removed, but only the first selected row is deleted from the grid.
                     string sName = CtrlDGV_CoordinatePoint.Rows[i].Cells[1].Value.ToString();
                     CtrlDGV_CoordinatePoint.Rows.RemoveAt(i);
-                    // After Remove, j still moves forward, so an entry with the same name directly
-                    // after a removed one is skipped.
+                    // After Remove, j steps back, so an entry with the same name directly after a
+                    // removed one is checked too.
                     for (int j = 0; j < this.cPcsPntList.Count; j++)
                     {
                         if (sName == cPcsPntList[j].sName)
                         {
                             cPcsPntList.Remove(cPcsPntList[j]);
+                            j--;
                         }
                     }
                     return;
@@ -576,10 +577,9 @@ namespace ElectordAnalies.Form_Parts
                 int nIndex;
                 if (point != null)
                 {
-                    // Trim returns a new string that is discarded here, so the length check below
-                    // sees the untrimmed names.
-                    point.sName.Trim();
-                    point.sProbeName.Trim();
+                    // The names are trimmed first, so a blank name fails the length check below.
+                    point.sName = point.sName.Trim();
+                    point.sProbeName = point.sProbeName.Trim();
 
                     if (0 >= point.sName.Length || 0 >= point.sProbeName.Length)
                     {
@@ -600,8 +600,11 @@ namespace ElectordAnalies.Form_Parts
                 {
                     dataGridView.Rows[i].Selected = false;
                 }
-                // If no row was added and the grid is empty, nCounts is 0 and this index is -1.
-                dataGridView.Rows[nCounts - 1].Selected = true;
+                // The last row is selected, when there is one.
+                if (nCounts > 0)
+                {
+                    dataGridView.Rows[nCounts - 1].Selected = true;
+                }
             }
 
             return 0;
@@ -860,10 +863,9 @@ namespace ElectordAnalies.Form_Parts
                     {
                         bDragIn = false;
                         this.cServerFunction.DisplayControlDragInPanel(1, true);
-                        // Treats a screen position as a client position, so pMouseOffset depends
-                        // on where the form sits.
-                        pScreen = PointToScreen(Control.MousePosition);
-                        Point pCurrentFormPoint = this.FindForm().PointToClient(PointToScreen(Location));
+                        // The cursor and the form's corner, both on the screen.
+                        pScreen = Control.MousePosition;
+                        Point pCurrentFormPoint = PointToScreen(Point.Empty);
                         this.AutoSize = false;
                         pMouseOffset = new Point(pScreen.X - pCurrentFormPoint.X, pScreen.Y - pCurrentFormPoint.Y);
                         this.FormBorderStyle = FormBorderStyle.Sizable;
@@ -921,6 +923,7 @@ namespace ElectordAnalies.Form_Parts
                 sSelectedPath = folderBrowserDialog.SelectedPath;
                 this.cConfig.sCadPath = sSelectedPath;
             }
+            folderBrowserDialog.Dispose();
         }
 
         

@@ -261,8 +261,8 @@ namespace ElectordAnalies.Form_Parts
             }
             else
             {
-                // Cancelling the dialog clears the serial number instead of keeping the old one.
-                CtrlTB_PartSerialNO.Text = "";
+                // Cancelling the dialog keeps the serial number it was given.
+                CtrlTB_PartSerialNO.Text = form.sInputData;
             }
         }
         /// <summary>
