@@ -121,12 +121,23 @@ namespace ElectordAnalies.Tests
                     Find<Button>(d, close).PerformClick();
                 };
                 OnDialogs<Form_EM_MeasureConfig>(
-                    d => edit(d, "0.025", "CtrlBtn_Apply"),
+                    d =>
+                    {
+                        // A row with no output name is left out, the rows after it are kept.
+                        var output = Find<DataGridView>(d, "CtrlDGV_Output");
+                        output.Rows.Clear();
+                        output.Rows.Add("T1", "C1");
+                        output.Rows.Add(null, "C2");
+                        output.Rows.Add("T3", null);
+                        edit(d, "0.025", "CtrlBtn_Apply");
+                    },
                     d => edit(d, "0.05", "CtrlBtn_Cancel"),
                     d => edit(d, "0.05", "CtrlBtn_Cancel"));
 
                 button.PerformClick();
                 Assert.Contains("dUpDev=0.025", File.ReadAllLines(path));
+                Assert.Equal(new[] { "T1", "T3" }, host.Manager.GetElectordMeasureConfig().cTitleList);
+                Assert.Equal(new[] { "C1", "" }, host.Manager.GetElectordMeasureConfig().cContentList);
                 Assert.Equal(0, host.Manager.GetElectordMeasureConfig().ReadMouldFile(path));
                 button.PerformClick();
                 button.PerformClick();
@@ -293,6 +304,39 @@ namespace ElectordAnalies.Tests
                 Assert.Equal(new object[] { "MEA1", "MEA2", "MEA3" }, MeasureGrid(window).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value));
                 serial = "SN-8";
                 Assert.Equal(-1, host.Manager.Electord_ExcuCmd("M-OPEN-SW", ref serial));
+
+                // No name and the file dialog cancelled opens nothing; a plan that cannot be read
+                // is reported and left as it is.
+                File.WriteAllText(Path.Combine(plans, "Bad.PlnSol"), "broken");
+                int messages = Ui.Messages.Count;
+                OnDialogs<Form_Soluction_Config>(d =>
+                {
+                    // The file dialog remembers its folder: a quiet one that stays, for later dialogs.
+                    Find<TextBox>(d, "CtrlTB_SWPath").Text = AppDomain.CurrentDomain.BaseDirectory;
+                    Find<TextBox>(d, "CtrlTB_Solution_Name").Text = "";
+                    Func<Form, bool> solution = Ui.OnDialog;
+                    Ui.OnDialog = f =>
+                    {
+                        if ("请选择文件" != f.Text)
+                        {
+                            return solution(f);
+                        }
+                        f.DialogResult = DialogResult.Cancel;
+                        return true;
+                    };
+                    Find<Button>(d, "CtrlBT_SelectSolutionFile").PerformClick();
+                    Ui.OnDialog = solution;
+                    rows.Add(Find<DataGridView>(d, "CtrlDGV_SolCon_PlanView").Rows.Count);
+                    Find<TextBox>(d, "CtrlTB_SWPath").Text = plans;
+                    Find<TextBox>(d, "CtrlTB_Solution_Name").Text = "Bad";
+                    Find<Button>(d, "CtrlBT_SelectSolutionFile").PerformClick();
+                    Find<TextBox>(d, "CtrlTB_Solution_Name").Text = "Plan1";
+                    d.Close();
+                });
+                Find<Button>(window, "CtrlBtn_PLC_Display_Coord").PerformClick();
+                Assert.Equal(2, rows.Last());
+                Assert.Equal(new[] { "方案数据读取失败!" }, Ui.Messages.Skip(messages));
+                Assert.Equal("broken", File.ReadAllText(Path.Combine(plans, "Bad.PlnSol")));
 
                 // A plan named in the settings with its extension finds the same part folder.
                 window.Close();

@@ -74,6 +74,10 @@ namespace ElectordAnalies.Tests
                 plane.Checked = true;
                 Assert.True(colour1.Enabled);
                 Assert.True(swatch1.Enabled);
+                colour1.Checked = false;
+                Assert.False(swatch1.Enabled);
+                colour1.Checked = true;
+                Assert.True(swatch1.Enabled);
 
                 form.Close();
                 Assert.False(form.Visible);

@@ -333,15 +333,14 @@ namespace ElectordAnalies.Form_Parts
 
             if (null != electordConfig)
             {
-                // Rows.Count includes the grid's blank new-row, whose name cell is null, so the
-                // break below stops there; any row after the first one with an empty name is
-                // dropped as well.
+                // Rows.Count includes the grid's blank new-row, whose name cell is null, so it is
+                // skipped below like any other row with an empty name.
                 for (int i = 0; i < CtrlDGV_Output.Rows.Count; i++)
                 {
                     //如果列名为空，该行参数不添加
                     if (null == (CtrlDGV_Output.Rows[i].Cells[0] as DataGridViewTextBoxCell).Value)
                     {
-                        break;
+                        continue;
                     }
                     //输出列名
                     electordConfig.cTitleList.Add((CtrlDGV_Output.Rows[i].Cells[0] as DataGridViewTextBoxCell).Value.ToString());                    

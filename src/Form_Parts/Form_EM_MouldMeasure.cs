@@ -138,6 +138,8 @@ namespace ElectordAnalies.Form_Parts
         /// <param name="e"></param>
         private void CtrlCB_MeasureUseColor1_CheckedChanged(object sender, EventArgs e)
         {
+            bool bIsUsed = this.CtrlCB_MeasureUseColor1.Checked;
+            this.CtrlPB_Color1.Enabled = bIsUsed;
         }
         /// <summary>
         /// 颜色1点击事件

@@ -73,8 +73,8 @@ namespace ElectordAnalies.Form_Parts
                 cPlnSol.lModulInfo.Clear();
                 return 0;
             }
-            // A negative result from ReadSolFile falls through to the else branch, which writes a
-            // new empty plan file under the same name.
+            // A negative result from ReadSolFile falls through to the else branch, which leaves
+            // the file as it is and reports the failure.
             if (cPlnSol.ReadSolFile(sFile) >= 0)
             {
                 cPlnSol.sPlnSolPath = sPath;
@@ -92,9 +92,9 @@ namespace ElectordAnalies.Form_Parts
             {
                 cPlnSol.sPlnSolPath = sPath;
                 cPlnSol.sPlnSolName = sTemp;
-                cPlnSol.WriteSolFile(sPath, sTemp);
                 CtrlDGV_SolCon_PlanView.Rows.Clear();
                 cPlnSol.lModulInfo.Clear();
+                return -1;
             }
             return 0;
         }
@@ -131,6 +131,10 @@ namespace ElectordAnalies.Form_Parts
                     CtrlTB_Solution_Name.Text = sPath.Substring(nIndex + 1, sPath.Length - nIndex - 1);
                     sPath = CtrlTB_SWPath.Text.Trim();
                     sFile = CtrlTB_Solution_Name.Text.Trim();
+                }
+                else
+                {
+                    return;
                 }
             }
             if (OpenSolution(sPath, sFile) < 0)
