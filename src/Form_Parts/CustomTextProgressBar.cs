@@ -33,6 +33,7 @@ namespace ElectordAnalies.Form_Parts
             set
             {
                 fontColor = value;
+                brush?.Dispose();
                 brush = new SolidBrush(value);//更新颜色时刷新brush
             }
         }
@@ -66,8 +67,8 @@ namespace ElectordAnalies.Form_Parts
             string text = Text;
             if (string.IsNullOrEmpty(text))
             {
-                // Without a caption, the raw Value is shown with a percent sign, e.g. "45%".
-                text = Value.ToString() + "%";
+                // Without a caption, the share of Maximum is shown, e.g. Value 45 of 50 as "90%".
+                text = (Value * 100 / System.Math.Max(Maximum, 1)).ToString() + "%";
             }
             //计算正中央位置
             SizeF stringSize = TextRenderer.MeasureText(text, Font);
@@ -76,7 +77,17 @@ namespace ElectordAnalies.Form_Parts
             // Centre alignment anchors x at mid-width; y leaves equal space above and below, e.g.
             // height 23 and text height 13 give 5.
             g.DrawString(text, Font, brush, Size.Width / 2, (Size.Height - stringSize.Height) / 2, stringFormat);
+            stringFormat.Dispose();
        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                brush.Dispose();
+            }
+            base.Dispose(disposing);
+        }
 
         protected override void OnPaint(System.Windows.Forms.PaintEventArgs e)
         {

@@ -293,6 +293,7 @@ namespace ElectordAnalies.Form_Parts
                         if (sTempName == cPlnSol.lModulInfo[i].sPartName)
                         {
                             cPlnSol.lModulInfo.Remove(cPlnSol.lModulInfo[i]);
+                            --i;
                         }
                     }
                     SolInfo_DataToForm(cPlnSol.lModulInfo, cPlnSol.sPlnSolPath + "\\" + cPlnSol.sPlnSolName);
@@ -345,6 +346,7 @@ namespace ElectordAnalies.Form_Parts
                             if (sTempName == cPlnSol.lModulInfo[i].sPartName)
                             {
                                 cPlnSol.lModulInfo.Remove(cPlnSol.lModulInfo[i]);
+                                --i;
                             }
                         }
                         SolInfo_DataToForm(cPlnSol.lModulInfo, cPlnSol.sPlnSolPath + "\\" + cPlnSol.sPlnSolName);
