@@ -585,13 +585,14 @@ namespace ElectordAnalies.Form_Parts
                         }
                         else
                         {
-                            dZmax = Math.Max(dZmax, ele.cData.NormGeo().Z.dActualValue);
-                            dZmin = Math.Min(dZmin, ele.cData.NormGeo().Z.dActualValue);
-                            dFantness = dZmax - dZmin;
+                            double dz = ele.cData.NormGeo().Z.dActualValue;
+                            dZmax = Math.Max(dZmax, dz);
+                            dZmin = Math.Min(dZmin, dz);
                         }
                     }
                 }
             }
+            dFantness = dZmax - dZmin;
             return 0;
         }
         private int SetupPcs()
