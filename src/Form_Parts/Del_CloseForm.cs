@@ -1,8 +1,9 @@
 namespace ElectordAnalies.Form_Parts
 {
+    public delegate void Del_CloseForm();
     /// <summary>
-    /// Declared in Del_CloseForm.cs, yet it is distinct from the public Del_CloseForm and not
-    /// interchangeable with it.
+    /// Unlike Del_CloseForm, it hands back a distance when a form closes.
     /// </summary>
-    internal delegate void Def_Close();
+    public delegate void Del_SuccessCloseForm(double dDis);
+    public delegate void Del_DisplayEntityColor(double dR, double dG, double dB);
 }

@@ -492,7 +492,7 @@ namespace ElectordAnalies.Form_Parts
             {
                 if (this.InvokeRequired)
                 {
-                    Def_SetRunNodeState fn = new Def_SetRunNodeState(this.GetStateInfo);
+                    Def_GetRunNodeState fn = new Def_GetRunNodeState(this.GetStateInfo);
                     return this.Invoke(fn, new object[] { }).ToString();
                 }
                 else

@@ -1,0 +1,7 @@
+namespace ElectordAnalies.Form_Parts
+{
+    /// <summary>
+    /// Takes nothing and returns a string.
+    /// </summary>
+    internal delegate string Def_GetRunNodeState();
+}
