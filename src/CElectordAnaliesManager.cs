@@ -198,8 +198,8 @@ namespace ElectordAnalies
                     // Strips everything up to "(" and the final character, which is taken as ")".
                     // For a command like X("Gap","0.2") this leaves "Gap","0.2", which is then
                     // split on commas.
-                    string cmdtext = cmdText.Substring(index+1, (ncmdlength - index) - 2);
-                    string[] value =  cmdtext.Split(',');
+                    string argText = cmdText.Substring(index+1, (ncmdlength - index) - 2);
+                    string[] value =  argText.Split(',');
                     // The first and last characters of each part are taken as quotes and dropped.
                     // So "Gap" becomes Gap. A value that itself contains a comma would be split
                     // across value[1] and value[2], and only value[1] is used.
@@ -398,8 +398,8 @@ namespace ElectordAnalies
             //单个excel文件
             string sExcelFile = sExcelPath + "\\" + sFileName + ".xlsx";
 
-            //excel文件行
-            int nRowNum = 16;
+            //excel文件列
+            int nColNum = 16;
 
             //一个记录标题和测量数据的区域
             int nInterPart1End = 38;
@@ -443,7 +443,7 @@ namespace ElectordAnalies
 
             ReportOperate.util.CWorksheet worksheet = new ReportOperate.util.CWorksheet();
             worksheet.worksheet = myExcelExportEdit.GetSheet("sheet1");
-            // Multi-page layout: each record fills a block of nInter (41) rows by nRowNum (16)
+            // Multi-page layout: each record fills a block of nInter (41) rows by nColNum (16)
             // columns. Cell A1 holds the number of the block to write next. With nNum = 1 the
             // block covers rows 1 to 42.
             int nNum = 1;
@@ -455,7 +455,7 @@ namespace ElectordAnalies
                 myExcelTemplate.OpenExcelFile(sTemplateFile);
                 ReportOperate.util.CWorksheet MyTemplateworksheet = new ReportOperate.util.CWorksheet();
                 MyTemplateworksheet.worksheet = myExcelTemplate.GetSheet("sheet1");
-                SourceRange = MyTemplateworksheet.GetRange(1, 1, nInter, nRowNum, null);
+                SourceRange = MyTemplateworksheet.GetRange(1, 1, nInter, nColNum, null);
                 //获取行数用于复制Pdf写入到excel
                 object objValue = null;
                 // Reads the block counter that the previous call stored in A1.
@@ -468,7 +468,7 @@ namespace ElectordAnalies
 
                 // For nNum = 2 the target covers rows 42 to 83, and the template's first 41 rows
                 // are pasted there.
-                ReportOperate.util.CRange TargetRange = worksheet.GetRange(nInter * (nNum - 1) + 1, 1, nInter * nNum + 1, nRowNum, null);
+                ReportOperate.util.CRange TargetRange = worksheet.GetRange(nInter * (nNum - 1) + 1, 1, nInter * nNum + 1, nColNum, null);
 
                 // Copy and PasteSpecial go through the Windows clipboard, so whatever the user had
                 // there is replaced.
@@ -483,8 +483,8 @@ namespace ElectordAnalies
             else
             {
                 // Only the first node inserts the vertical page break, placed after column
-                // nRowNum. Later blocks reuse it.
-                worksheet.InsertPageBreak(false, Inspect_Model.CPubData.NumberToChar(nRowNum + 1) + "1");
+                // nColNum. Later blocks reuse it.
+                worksheet.InsertPageBreak(false, Inspect_Model.CPubData.NumberToChar(nColNum + 1) + "1");
             }
             // Horizontal page break after each block, so every record prints on its own page. For
             // nNum = 1 the break is at A42.
@@ -492,7 +492,7 @@ namespace ElectordAnalies
 
             ReportOperate.util.CRange sheetRange = new ReportOperate.util.CRange();
             //获取设置图片大小的区域            
-            sheetRange = worksheet.GetRange(2 + nInter * (nNum - 1), 2, nInterPart1End + nInter * (nNum - 1), nRowNum - 1, null);
+            sheetRange = worksheet.GetRange(2 + nInter * (nNum - 1), 2, nInterPart1End + nInter * (nNum - 1), nColNum - 1, null);
             
             //插入图片
             myExcelExportEdit.InsertPictures(sFullPicturePath, "sheet1", sheetRange.range);

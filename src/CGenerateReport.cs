@@ -31,8 +31,8 @@ namespace ElectordAnalies
         // 角度
         public double dAngle { get; set; }
 
-        // 静态数据
-        private Dictionary<string, Object> lStaticDatas;
+        // 统计数据
+        private Dictionary<string, Object> lStatisticsDatas;
         // 模版路径数据
         private List<Inspect_Model.ExcelConfig> clExcelPos;
         // 图片放置位置
@@ -72,13 +72,13 @@ namespace ElectordAnalies
 
             CElectordConfig electordConfig = cServerFunction.GetElectordConfig();
             // 获取统计数据
-            GetStatisticsData(lElectordPcsPoints, lElectordMeaPoints, electordConfig, out this.lStaticDatas);
+            GetStatisticsData(lElectordPcsPoints, lElectordMeaPoints, electordConfig, out this.lStatisticsDatas);
             // 默认输出坐标
             clExcelPos = new List<ExcelConfig>();
 
             string sConfigFileFullPath = cServerFunction.GetElectordConfigFileFullPath();
             int nRet = this.ReadMouldFile(sConfigFileFullPath,
-                                          lStaticDatas,
+                                          lStatisticsDatas,
                                           clExcelPos,
                                           sOutPutFileName,
                                           ref this.sImgPos,
@@ -299,15 +299,15 @@ namespace ElectordAnalies
                     Microsoft.Office.Interop.Excel.XlPasteSpecialOperation.xlPasteSpecialOperationNone, Type.Missing, Type.Missing);
             }
             // 插入文字
-            ExcelConfig cExceptionConfig = null;
+            ExcelConfig cExcelConfig = null;
             for (int i = 0; i < clExcelPos.Count; i++)
             {
-                cExceptionConfig = clExcelPos[i];
-                if (cExceptionConfig.bOutput)
+                cExcelConfig = clExcelPos[i];
+                if (cExcelConfig.bOutput)
                 {
                     // Configured cells are relative to the page: row 5 on page 2 becomes sheet row
                     // 31+5 = 36.
-                    cExcelExport.SetCellValue(cEditWorksheet.worksheet, nStartRow + cExceptionConfig.nRow, cExceptionConfig.nCell, cExceptionConfig.oValue);
+                    cExcelExport.SetCellValue(cEditWorksheet.worksheet, nStartRow + cExcelConfig.nRow, cExcelConfig.nCell, cExcelConfig.oValue);
                 }
             }
             int nSheetPos_X = 0, nSheetPos_Y = 0, nSheetPos_EndX = 0, nSheetPos_EndY = 0;
@@ -414,7 +414,7 @@ namespace ElectordAnalies
                                         bool bLastNode,
                                         string sProName)
         {
-            CElectordConfig electordConfig = (CElectordConfig)cServerFunction.GetElectordConfig();
+            CElectordConfig electordConfig = cServerFunction.GetElectordConfig();
             string sModelNo = "";
             string sElectorrdNo = "";
             cServerFunction.GetModelName(ref sModelNo, ref sElectorrdNo);
@@ -561,13 +561,13 @@ namespace ElectordAnalies
                     Microsoft.Office.Interop.Excel.XlPasteSpecialOperation.xlPasteSpecialOperationNone, Type.Missing, Type.Missing);
             }
             // 插入文字
-            ExcelConfig cExceptionConfig = null;
+            ExcelConfig cExcelConfig = null;
             for (int i = 0; i < clExcelPos.Count; i++)
             {
-                cExceptionConfig = clExcelPos[i];
-                if (cExceptionConfig.bOutput)
+                cExcelConfig = clExcelPos[i];
+                if (cExcelConfig.bOutput)
                 {
-                    cExcelExport.SetCellValue(cEditWorksheet.worksheet, nStartRow + cExceptionConfig.nRow, cExceptionConfig.nCell, cExceptionConfig.oValue);
+                    cExcelExport.SetCellValue(cEditWorksheet.worksheet, nStartRow + cExcelConfig.nRow, cExcelConfig.nCell, cExcelConfig.oValue);
                 }
             }
             int nSheetPos_X = 0, nSheetPos_Y = 0, nSheetPos_EndX = 0, nSheetPos_EndY = 0;
@@ -778,10 +778,10 @@ namespace ElectordAnalies
                 ElementCalculate.Elements.CPoint cEle = (ElementCalculate.Elements.CPoint)cWorkSpace.FindEleBase(item.sName);
                 if (cEle != null)
                 {
-                    int dir = ((ElementCalculate.Elements.CPointData)cEle.cData).F.T.nDevDegree;
+                    int nDevDegree = ((ElementCalculate.Elements.CPointData)cEle.cData).F.T.nDevDegree;
                     // A point counts as OK when its deviation degree is within -4 to 4. Points not
                     // found in the workspace are counted as neither OK nor NG.
-                    if (dir <= 4 && dir >= -4)
+                    if (nDevDegree <= 4 && nDevDegree >= -4)
                     {
                         ++nOKNum;
                     }
@@ -1028,8 +1028,8 @@ namespace ElectordAnalies
             string sTempFileName = sTempPath + "\\" + sTempImage;
             fpCaptureControlImage(sTempFileName, false);
             // 打开Excel文件
-            ExcelExportEdit cExcelExport = new ReportOperate.util.ExcelExportEdit();
-            if (!cExcelExport.IsExcelInstalled())
+            ExcelExportEdit cOnePageExport = new ReportOperate.util.ExcelExportEdit();
+            if (!cOnePageExport.IsExcelInstalled())
             {
                 cProgramOperator.AddException(new CExceptionBase(enumExcType.GeneralErr, "检测不到office软件", ""));
                 return -1;
@@ -1037,14 +1037,14 @@ namespace ElectordAnalies
             // 获取统计数据
             Dictionary<string, Object> lStatisticsDatas = null;
             GetStatisticsData(lElectordPcsPoints,  lElectordMeaPoints, electordConfig, out lStatisticsDatas);
-            List<ExcelConfig> cExceptionConfigs = new System.Collections.Generic.List<Inspect_Model.ExcelConfig>();
+            List<ExcelConfig> cExcelConfigs = new System.Collections.Generic.List<Inspect_Model.ExcelConfig>();
 
             string sConfigFileFullPath = cServerFunction.GetElectordConfigFileFullPath();
             string sImgPos = "";
             string sLogoPos = "";
             int nRet = this.ReadMouldFile(sConfigFileFullPath,
                                           lStatisticsDatas,
-                                          cExceptionConfigs,
+                                          cExcelConfigs,
                                           sModelNo + sElectorrdNo,
                                           ref sImgPos,
                                           ref sLogoPos);
@@ -1056,17 +1056,17 @@ namespace ElectordAnalies
                 return -2;
             }
 
-            cExcelExport.OpenExcelFile(sTempDestFile);
+            cOnePageExport.OpenExcelFile(sTempDestFile);
             CWorksheet cEditWorksheet = new CWorksheet();
-            cEditWorksheet.worksheet = cExcelExport.GetSheet("ElectordCADReport");
+            cEditWorksheet.worksheet = cOnePageExport.GetSheet("ElectordCADReport");
             // 插入文字
-            ExcelConfig cExceptionConfig = null;
-            for (int i = 0; i < cExceptionConfigs.Count; i++)
+            ExcelConfig cExcelConfig = null;
+            for (int i = 0; i < cExcelConfigs.Count; i++)
             {
-                cExceptionConfig = cExceptionConfigs[i];
-                if (cExceptionConfig.bOutput)
+                cExcelConfig = cExcelConfigs[i];
+                if (cExcelConfig.bOutput)
                 {
-                    cExcelExport.SetCellValue(cEditWorksheet.worksheet, cExceptionConfig.nRow, cExceptionConfig.nCell, cExceptionConfig.oValue);
+                    cOnePageExport.SetCellValue(cEditWorksheet.worksheet, cExcelConfig.nRow, cExcelConfig.nCell, cExcelConfig.oValue);
                 }
             }
             int nSheetPos_X = 0, nSheetPos_Y = 0, nSheetPos_EndX = 0, nSheetPos_EndY = 0;
@@ -1086,7 +1086,7 @@ namespace ElectordAnalies
             {
                 CRange cRange = new CRange();
                 cRange = cEditWorksheet.GetRange(nSheetPos_X, nSheetPos_Y, nSheetPos_EndX, nSheetPos_EndY, null);
-                cExcelExport.InsertPictures(sTempFileName, "ElectordCADReport", cRange.range);
+                cOnePageExport.InsertPictures(sTempFileName, "ElectordCADReport", cRange.range);
             }
 
             // 插入logo
@@ -1112,9 +1112,9 @@ namespace ElectordAnalies
 
                 string logoPath = AppDomain.CurrentDomain.BaseDirectory + "resource\\Logo.ico";
                 cRange = cEditWorksheet.GetRange(nSheetPos_X, nSheetPos_Y, nSheetPos_EndX, nSheetPos_EndY, null);
-                cExcelExport.InsertPictures(logoPath, "ElectordCADReport", cRange.range);
+                cOnePageExport.InsertPictures(logoPath, "ElectordCADReport", cRange.range);
             }
-            cExcelExport.Save();
+            cOnePageExport.Save();
             // 输出路径
             string sexportPath = electordConfig.GetReportPath() + "\\" + sModelNo;
             if(!Directory.Exists(sexportPath))
@@ -1133,21 +1133,21 @@ namespace ElectordAnalies
                     fileName = sexportPath + "\\" + sOutPutFileName + "_" + nRepeat.ToString() + ".pdf";
                 }
 
-                cExcelExport.SaveAsPDF(fileName, cEditWorksheet, 1, 1);
+                cOnePageExport.SaveAsPDF(fileName, cEditWorksheet, 1, 1);
             }
             else
             {
-                int version = cExcelExport.GetVersionInfo();
+                int version = cOnePageExport.GetVersionInfo();
                 string fileName = sexportPath + "\\" + sOutPutFileName + ".xlsx";
                 while (File.Exists(fileName))
                 {
                     nRepeat++;
                     fileName = sexportPath + "\\" + sOutPutFileName + "_" + nRepeat.ToString() + ".xlsx";
                 }
-                cExcelExport.SaveAs(fileName, version);
+                cOnePageExport.SaveAs(fileName, version);
             }
-            cExcelExport.Close();
-            cExcelExport = null;
+            cOnePageExport.Close();
+            cOnePageExport = null;
             return 0;
         }
         /// <summary>

@@ -79,7 +79,7 @@ namespace ElectordAnalies
         }
 
         /// <summary>
-        /// The number "no.ext" is split at its last dot, as the window does (EMI).
+        /// The number "no.ext" is split at its last dot, as the window does.
         /// </summary>
         private static string GetAnalyseFile(string sName, string sNo)
         {
