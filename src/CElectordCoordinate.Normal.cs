@@ -57,8 +57,8 @@ namespace ElectordAnalies
                 double dMin = double.MaxValue, dMax = double.MinValue;
                 foreach (CElement cPoint in cNorPoints)
                 {
-                    CNormalGeometory cPnt = cPoint.cData.NormGeo();
-                    double t = (cPnt.X.dActualValue - x) * i + (cPnt.Y.dActualValue - y) * j + (cPnt.Z.dActualValue - z) * k;
+                    CNormalGeometory cPntGeo = cPoint.cData.NormGeo();
+                    double t = (cPntGeo.X.dActualValue - x) * i + (cPntGeo.Y.dActualValue - y) * j + (cPntGeo.Z.dActualValue - z) * k;
                     dMin = Math.Min(dMin, t);
                     dMax = Math.Max(dMax, t);
                 }

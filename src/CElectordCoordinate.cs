@@ -14,7 +14,7 @@ namespace ElectordAnalies
     {
         Inspect_BLL.CWorkSpace cWorkSpace = null;//当前工作空间
 
-        private const int ONELINE = 6;
+        private const int MINPOINTNUM = 6;
 
         private const int FOURPLANE = 11;
 
@@ -42,7 +42,7 @@ namespace ElectordAnalies
             int iNum = cElementList.Count;
             // Names that don't resolve to an element are dropped by AnalizeNames, so this counts
             // only the elements that were found.
-            if(ONELINE>iNum)//如果个数小于6，则返回错误
+            if(MINPOINTNUM>iNum)//如果个数小于6，则返回错误
             {
                 return -7;
             }
@@ -50,13 +50,13 @@ namespace ElectordAnalies
             CLine cSecondAxisLine = null;
             CElement cThirdAxisPoint = null;
 
-            int index1;
+            int iPlanePntNum;
 
-            // On success index1 is the number of points that lie along +Z, which is the count that
-            // fits the plane.
-            index1 = CreatePlane(cElementList, ref cPlane);//针对四个坐标点生成平面，如果小于3个点则返回
+            // On success iPlanePntNum is the number of points that lie along +Z, which is the count
+            // that fits the plane.
+            iPlanePntNum = CreatePlane(cElementList, ref cPlane);//针对四个坐标点生成平面，如果小于3个点则返回
 
-            if (0 > index1)
+            if (0 > iPlanePntNum)
             {
                 return -1;
             }
@@ -67,14 +67,14 @@ namespace ElectordAnalies
 
             // The remaining count picks the layout. For example, 12 names with 4 on the plane
             // leave 8 side points, giving 2 per side.
-            int iNum1 = iNum - index1 ;//四放体8个点中剩余的点
+            int iSidePntNum = iNum - iPlanePntNum ;//四放体8个点中剩余的点
 
             bool bcircle = true;
 
             // Eight side points: fit four side lines, take the two mid lines between opposite
             // sides, use the first mid line as the second axis and their intersection as the
             // origin.
-            if (8 == iNum1)
+            if (8 == iSidePntNum)
             {
                 //检出点超过4个（其中四个点在一个平面），需要对四个平面进行投影后再取线求第二轴
                 CElementList cLines = new CElementList();
@@ -92,7 +92,7 @@ namespace ElectordAnalies
                     return -3;
 
             }
-            else if (3 == iNum1)
+            else if (3 == iSidePntNum)
             {
                 //检出点超过4个（其中四个点在一条线上，只有另外一个点），直接取过线的平面进行投影后求第二轴
 
@@ -113,12 +113,12 @@ namespace ElectordAnalies
 
                 bcircle = false;
             }
-            else if (4 == iNum1)
+            else if (4 == iSidePntNum)
             {
-                CElementList CPoints = new CElementList();
+                CElementList cLines = new CElementList();
                 // With bfour false, CreateFourLines returns as soon as at least two lines exist,
                 // and no missing side is filled in.
-                if (0 > CreateFourLines(cElementList, cPlane, ref CPoints, false))
+                if (0 > CreateFourLines(cElementList, cPlane, ref cLines, false))
                     return -1;
 
                 // sName is never passed to anything.
@@ -127,15 +127,15 @@ namespace ElectordAnalies
 
                 // The longer of the first two side lines becomes the second axis. Both lines are
                 // then intersected to give the origin.
-                if ((CPoints[0].cData as CLineData).cLength.dActualValue > (CPoints[1].cData as CLineData).cLength.dActualValue)
-                    CPoints[0].CopyTo(cSecondAxisLine);
+                if ((cLines[0].cData as CLineData).cLength.dActualValue > (cLines[1].cData as CLineData).cLength.dActualValue)
+                    cLines[0].CopyTo(cSecondAxisLine);
                 else
-                   CPoints[1].CopyTo(cSecondAxisLine);
+                   cLines[1].CopyTo(cSecondAxisLine);
 
-                if (0 > CreateIntersectionPoint(CPoints, ref cThirdAxisPoint))
+                if (0 > CreateIntersectionPoint(cLines, ref cThirdAxisPoint))
                     return -3;
             }
-            else if (5 == iNum1)
+            else if (5 == iSidePntNum)
             {
                 if (0 > CreateOneLine(cElementList, ref cSecondAxisLine))
                     return -2;
@@ -148,7 +148,7 @@ namespace ElectordAnalies
                 if (0 > CreateRect(cElementList, cPlane, ref cThirdAxisPoint))
                     return -3;
             }
-            else if (6 == iNum1)
+            else if (6 == iSidePntNum)
             {
                 CElementList cLines = new CElementList();
                 if (0 > CreateFourLines(cElementList, cPlane, ref cLines, true))
@@ -170,22 +170,19 @@ namespace ElectordAnalies
             }
 
             //开始设置部件坐标系，第一轴为平面的矢量
-            int index2 = SetPcsFirstAxisData(cPlane);
-            if (0 != index2)
+            if (0 != SetPcsFirstAxisData(cPlane))
             {
                 return -4;
             }
 
             //开始设置部件坐标系，第二轴为线的矢量
-            int index3 = SetPcsSecondAxisData(cSecondAxisLine);
-            if (0 != index3)
+            if (0 != SetPcsSecondAxisData(cSecondAxisLine))
             {
                 return -5;
             }
 
             //开始设置部件坐标系
-            int index4 = SetPcsPointData(cThirdAxisPoint,bcircle);
-            if (0 != index4)
+            if (0 != SetPcsPointData(cThirdAxisPoint,bcircle))
             {
                 return -6;
             }
@@ -233,9 +230,9 @@ namespace ElectordAnalies
                 return -7;
             }
 
-            CLine sln2 =null;//第二轴
-            int index2 = CreateOneLine(cElementList, ref sln2);
-            if (0 > index2)
+            CLine cSecondAxisLine =null;//第二轴
+            int iRet = CreateOneLine(cElementList, ref cSecondAxisLine);
+            if (0 > iRet)
             {
                 return -2;
             }
@@ -248,7 +245,7 @@ namespace ElectordAnalies
             enumAxis eMain = enumAxis.eNull;
             // The line parameters are copied into the current system, so the direction is judged
             // in that frame.
-            CGeoDataCell line2Para = (sln2.cData.NormGeo() as CSpecialGeometory).cDataCell.copy_pcs(pcsm);    //copy线的参数化信息
+            CGeoDataCell line2Para = (cSecondAxisLine.cData.NormGeo() as CSpecialGeometory).cDataCell.copy_pcs(pcsm);    //copy线的参数化信息
 
             if (Math.Abs(line2Para.cActVec.I) > Math.Abs(line2Para.cActVec.J))    //根据向量的大小判断线在XY方向的分布
             {
@@ -280,9 +277,9 @@ namespace ElectordAnalies
             // The offset steps' return codes are ignored. Only the DefinePlaneAxis result is
             // returned.
             cWorkSpace.cPcsMange.cPcsManageData.Offset_ByValue(enumPcsType.PhysicalPCS, dox, doy, doz, ref command, ref strReply);
-            index2 = cWorkSpace.cPcsMange.cPcsManageData.DefinePlaneAxis(enumPcsType.PhysicalPCS, line2Para, eMain, ref command, ref strReply, false);
+            iRet = cWorkSpace.cPcsMange.cPcsManageData.DefinePlaneAxis(enumPcsType.PhysicalPCS, line2Para, eMain, ref command, ref strReply, false);
             cWorkSpace.cPcsMange.cPcsManageData.Offset_ByValue(enumPcsType.PhysicalPCS, -dox, -doy, -doz, ref command, ref strReply);
-            return index2;
+            return iRet;
 
         }
 
@@ -309,10 +306,10 @@ namespace ElectordAnalies
             cIntersect.cCreateData.Cons().eUseMode = enumUseMode.FEATURE_TEMP;//临时要素
             cIntersect.cCreateData.Cons().SetRelElements(cElementList);
 
-            int index3 = cIntersect.Build();//构建失败，则返回
-            if (0 != index3)
+            int iRet = cIntersect.Build();//构建失败，则返回
+            if (0 != iRet)
             {
-                return index3;
+                return iRet;
             }
 
             // The result is written only when the caller passes null. A non-null element is left
@@ -381,9 +378,9 @@ namespace ElectordAnalies
             CElementList cPlanePoints = new CElementList();
             // The plane points are the probes whose vectors are parallel to +Z within the 0.2
             // tolerance.
-            CVec cCenter = new CVec(0, 0, 1);
-            int iRet = GetPointsByPointVec(cElementList,cCenter,ref cPlanePoints);
-            if(3>iRet)//如果个数小于3，则返回错误
+            CVec cZAxisVec = new CVec(0, 0, 1);
+            int iPntNum = GetPointsByPointVec(cElementList,cZAxisVec,ref cPlanePoints);
+            if(3>iPntNum)//如果个数小于3，则返回错误
             {
                 return -1;
             }
@@ -396,15 +393,14 @@ namespace ElectordAnalies
             cActPlane.cCreateData.Cons().eUseMode = enumUseMode.FEATURE_AUXILIARY;//辅助要素
             cActPlane.cCreateData.Cons().SetRelElements(cPlanePoints);
 
-            int index2 = cActPlane.Build();//构建失败，则returb
-            if (0 != index2)
+            int iRet = cActPlane.Build();//构建失败，则returb
+            if (0 != iRet)
             {
-                return index2;
+                return iRet;
             }
 
-            List<CPnt> intersctPoint = new List<CPnt>();
-            int index3 = CalculateGeoNormalInformation(cPlanePoints, enumEleType.PLANE, ref cActPlane, ref intersctPoint);
-            if (0 > index3)
+            List<CPnt> cTermPnts = new List<CPnt>();
+            if (0 > CalculateGeoNormalInformation(cPlanePoints, enumEleType.PLANE, ref cActPlane, ref cTermPnts))
             {
                 return -2;
             }
@@ -426,7 +422,7 @@ namespace ElectordAnalies
 
             // Returns the number of plane points (at least 3), which the caller subtracts from the
             // total.
-            return iRet;
+            return iPntNum;
         }
 
         /// <summary>
@@ -443,21 +439,21 @@ namespace ElectordAnalies
             CVec[] arrVecs = new CVec[4] {    new CVec(1,0,0),new CVec(0,1,0),
                                                    new CVec(-1,0,0),new CVec(0,-1,0)};
 
-            int iTem1 = -1;
-            int iNum1 = 0;
+            int iVecIndex = -1;
+            int iPntNum = 0;
             for (int nIndex = 0; nIndex < 4; nIndex++)
             {
-                iNum1 = GetPointsByPointVec(cElementList, arrVecs[nIndex], ref cLinePoints);
-                if (2 <= iNum1)
+                iPntNum = GetPointsByPointVec(cElementList, arrVecs[nIndex], ref cLinePoints);
+                if (2 <= iPntNum)
                 {//如果个数小于2，则继续
-                    iTem1 = nIndex;
+                    iVecIndex = nIndex;
                     break;
                 }
                 cLinePoints.Clear();
             }
             // If no direction has two points, the list was cleared on the last pass, and -1 is
             // returned.
-            if (2 > iNum1 || iTem1 < 0)
+            if (2 > iPntNum || iVecIndex < 0)
             {//如果个数小于2，则返回
                 return -1;
             }
@@ -469,15 +465,14 @@ namespace ElectordAnalies
             cActLine.cCreateData.Cons().eUseMode = enumUseMode.FEATURE_AUXILIARY;//辅助要素
             cActLine.cCreateData.Cons().SetRelElements(cLinePoints);
 
-            int index2 = cActLine.Build();//构建失败，则returb
-            if (0 != index2)
+            int iRet = cActLine.Build();//构建失败，则returb
+            if (0 != iRet)
             {
-                return index2;
+                return iRet;
             }
 
-            List<CPnt> intersctPoint = new List<CPnt>();
-            int iTem2 = CalculateGeoNormalInformation(cLinePoints, enumEleType.LINE, ref cActLine, ref intersctPoint);
-            if (0 > iTem2)
+            List<CPnt> cTermPnts = new List<CPnt>();
+            if (0 > CalculateGeoNormalInformation(cLinePoints, enumEleType.LINE, ref cActLine, ref cTermPnts))
             {
                 return -2;
             }
@@ -486,7 +481,7 @@ namespace ElectordAnalies
                 cSecondAxisLine = CPubData.cEleFactory.CreateElement(enumEleType.LINE.ToString(), enumEleContructType.NORMAL.ToString()) as CLine;
             }
             cActLine.CopyTo(cSecondAxisLine);
-            return iTem1;
+            return iVecIndex;
         }
 
         /// <summary>
@@ -503,39 +498,38 @@ namespace ElectordAnalies
             CVec[] arrVecs = new CVec[4] {    new CVec(1,0,0),new CVec(0,1,0),
                                                    new CVec(-1,0,0),new CVec(0,-1,0)};
 
-            int iTem1 = -1;
-            int iNum1 = 0;
+            int iVecIndex = -1;
+            int iPntNum = 0;
             for (int nIndex = 0; nIndex < 4; nIndex++)
             {
-                iNum1 = GetPointsByPointVec(cElementList, arrVecs[nIndex], ref cLinePoints);
-                if (1 == iNum1)
+                iPntNum = GetPointsByPointVec(cElementList, arrVecs[nIndex], ref cLinePoints);
+                if (1 == iPntNum)
                 {
-                    iTem1 = nIndex;
+                    iVecIndex = nIndex;
                     break;
                 }
                 cLinePoints.Clear();
             }
-            if (1 != iNum1 || iTem1 < 0)
+            if (1 != iPntNum || iVecIndex < 0)
             {//如果个数不为1，则返回
                 return -1;
             }           
 
-            string sActLineName = "PcsPnt0";//电极坐标系第三轴点名字
+            string sActPntName = "PcsPnt0";//电极坐标系第三轴点名字
             CElement cActPnt = cWorkSpace.CreateNewGeo(enumEleType.POINT, enumEleType.POINT.ToString(), enumEleContructType.NORMAL.ToString()) as CPoint;
-            cActPnt.cPara.sName = sActLineName;
+            cActPnt.cPara.sName = sActPntName;
             cActPnt.cCreateData.Cons().eConsMode = enumConsMode.N_POINT_POINT;
             cActPnt.cCreateData.Cons().eUseMode = enumUseMode.FEATURE_AUXILIARY;//辅助要素
             cActPnt.cCreateData.Cons().SetRelElements(cLinePoints);
 
-            int index2 = cActPnt.Build();//构建失败，则returb
-            if (0 != index2)
+            int iRet = cActPnt.Build();//构建失败，则returb
+            if (0 != iRet)
             {
-                return index2;
+                return iRet;
             }
 
-            List<CPnt> intersctPoint = new List<CPnt>();
-            int iTem2 = CalculateGeoNormalInformation(cLinePoints, enumEleType.POINT, ref cActPnt, ref intersctPoint);
-            if (0 > iTem2)
+            List<CPnt> cTermPnts = new List<CPnt>();
+            if (0 > CalculateGeoNormalInformation(cLinePoints, enumEleType.POINT, ref cActPnt, ref cTermPnts))
             {
                 return -2;
             }
@@ -544,7 +538,7 @@ namespace ElectordAnalies
                 cThreePnt = CPubData.cEleFactory.CreateElement(enumEleType.POINT.ToString(), enumEleContructType.NORMAL.ToString()) as CPoint;
             }
             cActPnt.CopyTo(cThreePnt);
-            return iTem1;
+            return iVecIndex;
         }
 
         /// <summary>
@@ -570,7 +564,7 @@ namespace ElectordAnalies
                                                    new CVec(0,1,0),new CVec(1,0,0)};
 
 
-            int iTem1 = -1;
+            int iMissingIndex = -1;
             for (int nIndex = 0; nIndex < 4; nIndex++)
             {
                 cLinePoints.Clear();
@@ -579,7 +573,7 @@ namespace ElectordAnalies
                 {
                     // A side with fewer than two points is skipped, and its index is kept. If more
                     // than one side is skipped, only the last one is kept.
-                    iTem1 = nIndex;
+                    iMissingIndex = nIndex;
                     continue;
                 }
                 string sActLineName = string.Format("PcsLine{0}", nIndex);//电极坐标系第二轴线1名字
@@ -595,16 +589,14 @@ namespace ElectordAnalies
                 cActLineTem.cCreateData.Cons().SetRelElements(cLinePoints);
                 cWorkSpace.GetCurAttachData(cActLineTem, true);
 
-                int index2 = cActLineTem.Build();//构建失败，则returb
-                if (0 != index2)
+                if (0 != cActLineTem.Build())//构建失败，则returb
                 {
                     return -2;
                 }
 
 
-                List<CPnt> intersctPoint = new List<CPnt>();
-                int iTem2 = CalculateGeoNormalInformation(cLinePoints, enumEleType.LINE, ref cActLineTem, ref intersctPoint);
-                if (0 > iTem2)
+                List<CPnt> cTermPnts = new List<CPnt>();
+                if (0 > CalculateGeoNormalInformation(cLinePoints, enumEleType.LINE, ref cActLineTem, ref cTermPnts))
                 {
                     return -2;
                 }
@@ -613,11 +605,11 @@ namespace ElectordAnalies
                 CLineData tmpLineData = cActLineTem.cData as CLineData;
                 tmpLineData.cDataCell.SetLineData(cActLineTem.cPara.sName, tmpLineData.X.dNormalValue, tmpLineData.Y.dNormalValue, tmpLineData.Z.dNormalValue,
                                 tmpLineData.I.dNormalValue, tmpLineData.J.dNormalValue, tmpLineData.K.dNormalValue, true);
-                // The line's end data is set from intersctPoint[0] and [1], which
+                // The line's end data is set from cTermPnts[0] and [1], which
                 // CalculateGeoNormalInformation is expected to fill; an index exception is thrown
                 // if it returns fewer than two points.
-                tmpLineData.cDataCell.SetTermData(0, intersctPoint[0].X, intersctPoint[0].Y, intersctPoint[0].Z, true);
-                tmpLineData.cDataCell.SetTermData(1, intersctPoint[1].X, intersctPoint[1].Y, intersctPoint[1].Z, true);
+                tmpLineData.cDataCell.SetTermData(0, cTermPnts[0].X, cTermPnts[0].Y, cTermPnts[0].Z, true);
+                tmpLineData.cDataCell.SetTermData(1, cTermPnts[1].X, cTermPnts[1].Y, cTermPnts[1].Z, true);
 
                 //添加元素到list中
                 cLines.Add(cActLineTem);
@@ -635,26 +627,26 @@ namespace ElectordAnalies
                 return -2;
 
             //让选取的点计算生成的线，X，Y，Z，I，J，K与拗试棒的线J，K部分一致，X，Z对应
-            if (0 <= iTem1)
+            if (0 <= iMissingIndex)
             {
-                string sActLineName = string.Format("PcsLine{0}", iTem1);//电极坐标系第二轴线1名字
+                string sActLineName = string.Format("PcsLine{0}", iMissingIndex);//电极坐标系第二轴线1名字
                 CElement cActLine = cWorkSpace.CreateNewGeo(enumEleType.LINE, enumEleType.LINE.ToString(), enumEleContructType.NORMAL.ToString()) as CLine;
                 // The missing side is filled with a copy of another side and inserted at the
                 // missing index, so opposite sides stay two positions apart. For side 3, the list
                 // already holds sides 0 to 2, so a copy of cLines[1] is appended.
-                if (0 == iTem1)
+                if (0 == iMissingIndex)
                 {
                     cLines[1].CopyTo(cActLine);
                 }
-                else if (1 == iTem1)
+                else if (1 == iMissingIndex)
                 {
                     cLines[2].CopyTo(cActLine);
                 }
-                else if (2 == iTem1)
+                else if (2 == iMissingIndex)
                 {
                     cLines[0].CopyTo(cActLine);
                 }
-                else if (3 == iTem1)
+                else if (3 == iMissingIndex)
                 {
                     cLines[1].CopyTo(cActLine);
                     cActLine.cPara.sName = sActLineName;
@@ -666,7 +658,7 @@ namespace ElectordAnalies
                     return -3;
                 }
                 cActLine.cPara.sName = sActLineName;
-                cLines.Insert(iTem1, cActLine);
+                cLines.Insert(iMissingIndex, cActLine);
             }
 
             return 0;
@@ -684,27 +676,27 @@ namespace ElectordAnalies
             // The search order here is -Y, +X, +Y, -X, different from the other helpers.
             CVec[] arrVecs = new CVec[4] {    new CVec(0,-1,0),new CVec(1,0,0),
                                                    new CVec(0,1,0),new CVec(-1,0,0)};
-            int iTem2 = 0;
+            int iPntNum = 0;
             CElementList cPointsTem = new CElementList();
             bool bFirst = false;
-            int times2 = 0;
-            int times3 = 0;
+            int iVecIndex = 0;
+            int iGroupNum = 0;
             // Up to 7 passes wrap around the four directions. Collection starts at the first
             // direction with exactly two points and then takes four directions in a row, for
             // example -Y, +X, +Y and -X when the start is -Y.
-            for (int nIndex2 = 0; nIndex2 < 7; nIndex2++)
+            for (int nPass = 0; nPass < 7; nPass++)
             {
-                if (nIndex2 < 4)
+                if (nPass < 4)
                 {
-                    times2 = nIndex2;
+                    iVecIndex = nPass;
                 }
                 else
                 {
-                    times2 = nIndex2 - 4;
+                    iVecIndex = nPass - 4;
                 }
 
-                iTem2 = GetPointsByPointVec(cElementList, arrVecs[times2], ref cPointsTem);
-                if (2 == iTem2&&!bFirst)
+                iPntNum = GetPointsByPointVec(cElementList, arrVecs[iVecIndex], ref cPointsTem);
+                if (2 == iPntNum&&!bFirst)
                 {
                     bFirst = true;
                 }
@@ -713,10 +705,10 @@ namespace ElectordAnalies
                     // Each pass adds the whole group found in that direction, so the test below
                     // counts groups, not single points.
                     cLinePoints.Add(cPointsTem);
-                    times3++;
+                    iGroupNum++;
                 }
                 cPointsTem.Clear();
-                if (times3 > 3)
+                if (iGroupNum > 3)
                 {
                     break;
                 }
@@ -730,26 +722,25 @@ namespace ElectordAnalies
 
             CPlaneData plndataTmp = (cPlane.cData as CPlaneData);
 
-            string sActLineName = "PcsRect0";//电极坐标系矩形名字
-            CElement cActLine = cWorkSpace.CreateNewGeo((enumEleType)FOURPLANE, ((enumEleType)FOURPLANE).ToString(), enumEleContructType.NORMAL.ToString());
-            cActLine.cPara.sName = sActLineName;
-            cActLine.cCreateData.Cons().eConsMode = enumConsMode.N_POINT_LINE;
-            cActLine.cCreateData.Cons().eUseMode = enumUseMode.FEATURE_AUXILIARY;//辅助要素
-            cActLine.cCreateData.Cons().SetRelElements(cLinePoints);
+            string sActRectName = "PcsRect0";//电极坐标系矩形名字
+            CElement cActRect = cWorkSpace.CreateNewGeo((enumEleType)FOURPLANE, ((enumEleType)FOURPLANE).ToString(), enumEleContructType.NORMAL.ToString());
+            cActRect.cPara.sName = sActRectName;
+            cActRect.cCreateData.Cons().eConsMode = enumConsMode.N_POINT_LINE;
+            cActRect.cCreateData.Cons().eUseMode = enumUseMode.FEATURE_AUXILIARY;//辅助要素
+            cActRect.cCreateData.Cons().SetRelElements(cLinePoints);
 
             // JUDGE mode, not ACT, is used when attaching this element to the base plane.
-            cActLine.cCreateData.Cons().cAttPlaneData.eMode = enumAttachVectorMode.JUDGE;
-            cActLine.cCreateData.Cons().cAttPlaneData.SetDataByGeo(CPublicHolder.cPcsManage, plndataTmp);
+            cActRect.cCreateData.Cons().cAttPlaneData.eMode = enumAttachVectorMode.JUDGE;
+            cActRect.cCreateData.Cons().cAttPlaneData.SetDataByGeo(CPublicHolder.cPcsManage, plndataTmp);
 
-            int index2 = cActLine.Build();//构建失败，则returb
-            if (0 != index2)
+            int iRet = cActRect.Build();//构建失败，则returb
+            if (0 != iRet)
             {
-                return index2;
+                return iRet;
             }
 
-            List<CPnt> intersctPoint = new List<CPnt>();
-            int iTem3 = CalculateGeoNormalInformation(cLinePoints, (enumEleType)FOURPLANE, ref cActLine, ref intersctPoint);
-            if (0 > iTem3)
+            List<CPnt> cTermPnts = new List<CPnt>();
+            if (0 > CalculateGeoNormalInformation(cLinePoints, (enumEleType)FOURPLANE, ref cActRect, ref cTermPnts))
             {
                 return -2;
             }
@@ -758,7 +749,7 @@ namespace ElectordAnalies
             {
                 cThirdAxisRect = CPubData.cEleFactory.CreateElement(((enumEleType)FOURPLANE).ToString(), enumEleContructType.NORMAL.ToString());
             }
-            cActLine.CopyTo(cThirdAxisRect);
+            cActRect.CopyTo(cThirdAxisRect);
             return 0;
         }
 
@@ -771,10 +762,10 @@ namespace ElectordAnalies
         /// <param name="cLineVec"></param>
         /// <param name="bClear"></param>
         /// <returns></returns>
-        int GetPointsByPointVec(CElementList cElements, CVec cMainAxisVec,ref CElementList cPointNameList,CVec cLineVec = null, bool bClear = true)
+        int GetPointsByPointVec(CElementList cElements, CVec cMainAxisVec,ref CElementList cPointList,CVec cLineVec = null, bool bClear = true)
         {
             // bClear resets a shared measurement list in CPublicHolder, not the output list.
-            // Matches are appended to cPointNameList, and callers clear it between directions.
+            // Matches are appended to cPointList, and callers clear it between directions.
             if (bClear)
             {
                 CPublicHolder.cMeaPointList.Clear();
@@ -786,13 +777,13 @@ namespace ElectordAnalies
 
             //第一个点
             CPoint FirstPoint =null ;
-            bool Rturn = true;
-            foreach (CElement g in cElements)
+            bool bReverse = true;
+            foreach (CElement cEle in cElements)
             {
                 CNormalGeometory normGeo = null;
-                if (g.cPara.eType == enumEleType.POINT)
+                if (cEle.cPara.eType == enumEleType.POINT)
                 {
-                    tmpPoint = g as CPoint;
+                    tmpPoint = cEle as CPoint;
                     normGeo= tmpPoint.cData.NormGeo();
                     dX = normGeo.I.dNormalValue;
                     dY = normGeo.J.dNormalValue;
@@ -807,13 +798,13 @@ namespace ElectordAnalies
                     if (bParallel)
                     {
                         iNumNew++;
-                        cPointNameList.Add(tmpPoint);
+                        cPointList.Add(tmpPoint);
                     }
                     if (bParallel&&cLineVec!=null)
                         {
                         
                             // The first matching point is the anchor. A later point whose offset
-                            // from it runs along cLineVec clears Rturn.
+                            // from it runs along cLineVec clears bReverse.
                             if (FirstPoint==null)
                             {
                                 FirstPoint = CPubData.cEleFactory.CreateElement(enumEleType.POINT.ToString(), enumEleContructType.TEMP.ToString()) as CPoint;
@@ -829,21 +820,21 @@ namespace ElectordAnalies
                                 double Z0 = normGeo.Z.dActualValue;
 
                                 CVec cVec1 = new CVec(X0-X1,Y0-Y1,Z0-Z1);
-                                bool better = CPublicHolder.cConsAlg.Construct_IsParallel(
+                                bool bAlongLine = CPublicHolder.cConsAlg.Construct_IsParallel(
                                    Math.Round(cVec1.I, 1), Math.Round(cVec1.J, 1), Math.Round(cVec1.K, 1),
                                    cLineVec.I, cLineVec.J, cLineVec.K, 0.2);
 
-                                if(better)
-                                Rturn = false;
+                                if(bAlongLine)
+                                bReverse = false;
                             }
                         }
                     }
                 }
             // If no later point lay along cLineVec from the anchor, the list is reversed. Note
             // that this reverses the whole output list, including points added before this call.
-            if (cLineVec != null&&Rturn)
+            if (cLineVec != null&&bReverse)
             {
-                cPointNameList.Reverse();
+                cPointList.Reverse();
             }
             return iNumNew;
         }
@@ -865,15 +856,15 @@ namespace ElectordAnalies
             cNorm.GetOrgXYZ(ref X, ref Y, ref Z);
             cNorm.GetOrgIJK(ref I, ref J, ref K);
             //开始设置部件坐标系
-            int index1 = CPublicHolder.cConsAlg.Pcs_SetFirstAxis(XN, YN, ZN, IN, JN, KN, bMeasureMode, true);
-            int index2 = CPublicHolder.cConsAlg.Pcs_SetFirstAxis(X, Y, Z, I, J, K, bMeasureMode, false);
-            if (0 != index1)
+            int iRetN = CPublicHolder.cConsAlg.Pcs_SetFirstAxis(XN, YN, ZN, IN, JN, KN, bMeasureMode, true);
+            int iRet = CPublicHolder.cConsAlg.Pcs_SetFirstAxis(X, Y, Z, I, J, K, bMeasureMode, false);
+            if (0 != iRetN)
             {
-                return index1;
+                return iRetN;
             }
-            if (0 != index2)
+            if (0 != iRet)
             {
-                return index2;
+                return iRet;
             }
             return 0;
         }
@@ -891,15 +882,15 @@ namespace ElectordAnalies
             cNorm.GetOrgXYZ(ref X, ref Y, ref Z);
             cNorm.GetOrgIJK(ref I, ref J, ref K);
             //开始设置部件坐标系
-            int index1 = CPublicHolder.cConsAlg.Pcs_SetSecondAxis(X, Y, Z, I, J, K, false);
-            int index2 = CPublicHolder.cConsAlg.Pcs_SetSecondAxis(XN, YN, ZN, IN, JN, KN,  true);
-            if (0 != index2)
+            int iRet = CPublicHolder.cConsAlg.Pcs_SetSecondAxis(X, Y, Z, I, J, K, false);
+            int iRetN = CPublicHolder.cConsAlg.Pcs_SetSecondAxis(XN, YN, ZN, IN, JN, KN,  true);
+            if (0 != iRetN)
             {
-                return index2;
+                return iRetN;
             }
-            if (0 != index1)
+            if (0 != iRet)
             {
-                return index1;
+                return iRet;
             }
             return 0;
         }
@@ -908,22 +899,21 @@ namespace ElectordAnalies
         /// 设置拗棒坐标系原点
         /// </summary>
         /// <param name="cElement"></param>
-        /// <param name="bcircle"></param>
+        /// <param name="bCircle"></param>
         /// <returns></returns>
-        int SetPcsPointData(CElement cElement,bool bcircle)
+        int SetPcsPointData(CElement cElement,bool bCircle)
         {
             CNormalGeometory cNorm = cElement.cData.NormGeo();
             double X = cNorm.X.dActualValue, Y = cNorm.Y.dActualValue, Z = cNorm.Z.dActualValue;
             double XN = cNorm.X.dNormalValue, YN = cNorm.Y.dNormalValue, ZN = cNorm.Z.dNormalValue;
-            bool bCircle = bcircle;
             cNorm.GetOrgXYZ(ref X, ref Y, ref Z);
             //开始设置部件坐标系
 
             int iRet = CPublicHolder.cConsAlg.Pcs_SetPoint(X, Y, Z, bCircle, false);
-            int iRet2 = CPublicHolder.cConsAlg.Pcs_SetPoint(XN, YN, ZN, bCircle, true);
-            if (0 != iRet2)
+            int iRetN = CPublicHolder.cConsAlg.Pcs_SetPoint(XN, YN, ZN, bCircle, true);
+            if (0 != iRetN)
             {
-                return iRet2;
+                return iRetN;
             }
 
             if(0!=iRet)

@@ -53,15 +53,15 @@ namespace ElectordAnalies.Form_Parts
         protected void DrawText(Graphics g)
         {
             if (g == null) { return; }
-            Rectangle rect2 = this.ClientRectangle;
-            ProgressBarRenderer.DrawHorizontalBar(g, rect2);
+            Rectangle rect = this.ClientRectangle;
+            ProgressBarRenderer.DrawHorizontalBar(g, rect);
             // Shrinks 3 px per side so the chunks sit inside the bar's border.
-            rect2.Inflate(-3, -3);
+            rect.Inflate(-3, -3);
             if (Value > 0)
             {
                 // Fill width is the inner width scaled by Value/Maximum, e.g. Value 30, Maximum
                 // 100, width 200 gives 60 px. Value above zero means Maximum is positive.
-                Rectangle clip = new Rectangle(rect2.X, rect2.Y, (int)(((float)Value / (float)Maximum) * rect2.Width), rect2.Height);
+                Rectangle clip = new Rectangle(rect.X, rect.Y, (int)(((float)Value / (float)Maximum) * rect.Width), rect.Height);
                 ProgressBarRenderer.DrawHorizontalChunks(g, clip);
             }
             string text = Text;

@@ -58,7 +58,6 @@ namespace ElectordAnalies.Form_Parts
         /// </summary>
         public int AddPickPoint(double dz)
         {
-            int nRet = 0;
             string sMessage = "";
             if (CtrlTB_Apex.Enabled)
             {
@@ -90,7 +89,7 @@ namespace ElectordAnalies.Form_Parts
                 }
                 CtrlTB_Mesa.Text = dz.ToString(CPubData.ShowNumber);
             }
-            return nRet;
+            return 0;
         }
         public void addPickEntityKey(string sKey)
         {
