@@ -46,13 +46,13 @@ namespace ElectordAnalies.Form_Parts
         /// <summary>
         /// 设置母窗口
         /// </summary>
-        /// <param name="cElecotorForm"></param>
-        public void OwnerForm(Form_EM_ElectordMeasure cElecotorForm)
+        /// <param name="cElectordForm"></param>
+        public void OwnerForm(Form_EM_ElectordMeasure cElectordForm)
         {
             // A null argument keeps the previous owner form.
-            if (cElecotorForm != null)
+            if (cElectordForm != null)
             {
-                this.cElectorMeasure = cElecotorForm;
+                this.cElectorMeasure = cElectordForm;
             }
         }
         #endregion
@@ -104,8 +104,8 @@ namespace ElectordAnalies.Form_Parts
         /// </summary>
         public void StartRun()
         {
-            string sFirstNode = GetStateInfo();
-            if (null == sFirstNode)
+            string sSelNode = GetStateInfo();
+            if (null == sSelNode)
                 return;
             // The program list state is closed before any point is measured, in both run modes.
             CPubData.proListState = enumProListState.close;
@@ -395,7 +395,7 @@ namespace ElectordAnalies.Form_Parts
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void Form_PR_SingleNodeRun_Load(object sender, EventArgs e)
+        private void Form_EM_ElectordRun_Load(object sender, EventArgs e)
         {
             Language_Load();
         }
@@ -409,18 +409,18 @@ namespace ElectordAnalies.Form_Parts
         /// <summary>
         /// 一次性加载多个字符
         /// </summary>
-        /// <param name="nList"></param>
-        private bool AddToList(List<string> nList)
+        /// <param name="lNodeList"></param>
+        private bool AddToList(List<string> lNodeList)
         {
             // A null or empty list leaves the combo with its earlier items.
-            if (null == nList || 0 >= nList.Count)
+            if (null == lNodeList || 0 >= lNodeList.Count)
             {
                 return false;
             }
             CtrlCombo_SNR_StateInfo.Items.Clear();
-            for (int count = 0; count < nList.Count; count++)
+            for (int count = 0; count < lNodeList.Count; count++)
             {
-                CtrlCombo_SNR_StateInfo.Items.Add(nList[count].Trim());
+                CtrlCombo_SNR_StateInfo.Items.Add(lNodeList[count].Trim());
             }
             // The first node is selected, so GetStateInfo returns a node name right after loading.
             CtrlCombo_SNR_StateInfo.SelectedIndex = 0;
@@ -921,7 +921,7 @@ namespace ElectordAnalies.Form_Parts
             this.ShowIcon = false;
             this.Text = "运行";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form_EM_ElectordRun_FormClosing);
-            this.Load += new System.EventHandler(this.Form_PR_SingleNodeRun_Load);
+            this.Load += new System.EventHandler(this.Form_EM_ElectordRun_Load);
             this.VisibleChanged += new System.EventHandler(this.Form_EM_ElectordRun_VisibleChanged);
             this.CtrlGB_SNR_Info.ResumeLayout(false);
             this.CtrlGB_SNR_Info.PerformLayout();

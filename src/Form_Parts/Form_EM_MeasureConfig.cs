@@ -69,10 +69,10 @@ namespace ElectordAnalies.Form_Parts
         #region 选择图片保存路径
         private void CtrlBtn_SelectPicturePath_Click(object sender, EventArgs e)
         {
-            string sLocationCoordinateCADDirectoryPath = "";
-            if (ShowDialogToSelectDirectory(ref sLocationCoordinateCADDirectoryPath))
+            string sPictureDirectoryPath = "";
+            if (ShowDialogToSelectDirectory(ref sPictureDirectoryPath))
             {
-                CtrlTB_SelectedPictureDirectoryPath.Text = sLocationCoordinateCADDirectoryPath;
+                CtrlTB_SelectedPictureDirectoryPath.Text = sPictureDirectoryPath;
             }
         }
         #endregion

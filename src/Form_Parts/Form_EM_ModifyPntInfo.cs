@@ -144,11 +144,11 @@ namespace ElectordAnalies.Form_Parts
             // The tip list comes from the probe that GetProbeName currently returns.
             string strProbeName = cMoveCtl.GetProbeName();
 
-            int nProbeCount = cMoveCtl.Probe_Tip_Count(strProbeName);
+            int nTipCount = cMoveCtl.Probe_Tip_Count(strProbeName);
 
             CtrlComB_Probe.Items.Clear();
 
-            for (int i = 0; i < nProbeCount; i++)
+            for (int i = 0; i < nTipCount; i++)
             {
                 string strTipName = "";
                 cMoveCtl.Probe_Get_Tip_Name(i, ref strTipName);
@@ -202,9 +202,9 @@ namespace ElectordAnalies.Form_Parts
 
                 // GetPlanePnt takes the point by ref, so a copy is passed to keep cPnt.cBackPoint
                 // unchanged.
-                CPnt cbackpoint = cPnt.cBackPoint.Copy();
+                CPnt cSaftyPoint = cPnt.cBackPoint.Copy();
 
-                if (!cSPlane.GetPlanePnt(ref cbackpoint))
+                if (!cSPlane.GetPlanePnt(ref cSaftyPoint))
                 {
                     MessageBox.Show(CPubData.LanguageInterface.GetFormToolTip(enumModuleName.EM.ToString(), enumToopTipKey.V_115.ToString(), "数据计算错误!"));
                     return;
@@ -221,10 +221,10 @@ namespace ElectordAnalies.Form_Parts
                 // The path runs safety-plane point, back point, measured point with its vector,
                 // back point, safety-plane point. The 3D path and lstPostion are built in the same
                 // order and must stay in step.
-                lstPostion.Add(new CPartData(cbackpoint.X, cbackpoint.Y, cbackpoint.Z, enumCmd.POINT.ToString()));
+                lstPostion.Add(new CPartData(cSaftyPoint.X, cSaftyPoint.Y, cSaftyPoint.Z, enumCmd.POINT.ToString()));
 
                 //添加路径点
-                cServerFunction.Path_AddPoint(cbackpoint.X, cbackpoint.Y, cbackpoint.Z, false, 2);
+                cServerFunction.Path_AddPoint(cSaftyPoint.X, cSaftyPoint.Y, cSaftyPoint.Z, false, 2);
                 cServerFunction.Path_AddPoint(cPnt.cBackPoint.X, cPnt.cBackPoint.Y, cPnt.cBackPoint.Z, false, 2);
                 lstPostion.Add(new CPartData(cPnt.cBackPoint.X, cPnt.cBackPoint.Y, cPnt.cBackPoint.Z, enumCmd.POINT.ToString()));
                 cServerFunction.Path_AddPoint(cPnt.cPnt.X, cPnt.cPnt.Y, cPnt.cPnt.Z, false, 1);
@@ -233,8 +233,8 @@ namespace ElectordAnalies.Form_Parts
                 lstPostion.Add(new CPartData(cPnt.cPnt.X, cPnt.cPnt.Y, cPnt.cPnt.Z, cPnt.cVec.I, cPnt.cVec.J, cPnt.cVec.K));
                 cServerFunction.Path_AddPoint(cPnt.cBackPoint.X, cPnt.cBackPoint.Y, cPnt.cBackPoint.Z, false, 2);
                 lstPostion.Add(new CPartData(cPnt.cBackPoint.X, cPnt.cBackPoint.Y, cPnt.cBackPoint.Z, enumCmd.POINT.ToString()));
-                cServerFunction.Path_AddPoint(cbackpoint.X, cbackpoint.Y, cbackpoint.Z, false, 2);
-                lstPostion.Add(new CPartData(cbackpoint.X, cbackpoint.Y, cbackpoint.Z, enumCmd.POINT.ToString()));
+                cServerFunction.Path_AddPoint(cSaftyPoint.X, cSaftyPoint.Y, cSaftyPoint.Z, false, 2);
+                lstPostion.Add(new CPartData(cSaftyPoint.X, cSaftyPoint.Y, cSaftyPoint.Z, enumCmd.POINT.ToString()));
                 cMoveCtlPart.UpdateVirTipPos(lstPostion);
             }
         }
@@ -271,9 +271,9 @@ namespace ElectordAnalies.Form_Parts
             if (1 == nRet)
             {
                 // The safety point is recomputed from the chosen plane the same way as in Preview.
-                CPnt cbackpoint = cPnt.cBackPoint.Copy();
+                CPnt cSaftyPoint = cPnt.cBackPoint.Copy();
 
-                if (!cSPlane.GetPlanePnt(ref cbackpoint))
+                if (!cSPlane.GetPlanePnt(ref cSaftyPoint))
                 {
                     MessageBox.Show(CPubData.LanguageInterface.GetFormToolTip(enumModuleName.EM.ToString(), enumToopTipKey.V_115.ToString(), "数据计算错误!"));
                     return;
@@ -283,7 +283,7 @@ namespace ElectordAnalies.Form_Parts
                 // vector and back point are kept.
                 cPnt.sProbeName = strTipName;
                 cPnt.sSaftyPlaneName = strSafePlaneName;
-                cbackpoint.CopyTo(cPnt.cSaftyPoint);
+                cSaftyPoint.CopyTo(cPnt.cSaftyPoint);
 
 
                 // The dialog stays open after the point is handed back.

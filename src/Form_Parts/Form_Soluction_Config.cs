@@ -38,12 +38,12 @@ namespace ElectordAnalies.Form_Parts
         /// </summary>
         private bool ShowDialogToSelectDirectory(ref string sSelectedPath)
         {
-            var path = new FolderBrowserDialog();
-            path.Description = "请选择文件夹";
-            path.SelectedPath = sSelectedPath;
-            if (path.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            var folderSelectDialog = new FolderBrowserDialog();
+            folderSelectDialog.Description = "请选择文件夹";
+            folderSelectDialog.SelectedPath = sSelectedPath;
+            if (folderSelectDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                sSelectedPath = path.SelectedPath;
+                sSelectedPath = folderSelectDialog.SelectedPath;
                 return true;
             }
             return false;
@@ -51,31 +51,31 @@ namespace ElectordAnalies.Form_Parts
         /// <summary>
         /// 打开\新建一个Solution工程,并更新到界面上
         /// </summary>
-        private int OpenSolution(string sPath, string sPathName)
+        private int OpenSolution(string sPath, string sFileName)
         {
             if (null == cPlnSol)
                 return -1;
-            string sTemp = sPathName;
+            string sSolName = sFileName;
             // Drops only the text after the last dot: "A.b.PlnSol" gives "A.b". A dot at index 0
             // is kept, so ".x" stays ".x".
-            int nIndex = sPathName.LastIndexOf(".");
+            int nIndex = sFileName.LastIndexOf(".");
             if (0 < nIndex)
             {
-                sTemp = sPathName.Substring(0, nIndex);
+                sSolName = sFileName.Substring(0, nIndex);
             }
-            string sFile = sPath + "\\" + sTemp + ".PlnSol";
-            if (!File.Exists(sFile))
+            string sPathName = sPath + "\\" + sSolName + ".PlnSol";
+            if (!File.Exists(sPathName))
             {
                 cPlnSol.sPlnSolPath = sPath;
-                cPlnSol.sPlnSolName = sTemp;
-                cPlnSol.WriteSolFile(sPath, sTemp);
+                cPlnSol.sPlnSolName = sSolName;
+                cPlnSol.WriteSolFile(sPath, sSolName);
                 CtrlDGV_SolCon_PlanView.Rows.Clear();
                 cPlnSol.lModulInfo.Clear();
                 return 0;
             }
             // A negative result from ReadSolFile falls through to the else branch, which leaves
             // the file as it is and reports the failure.
-            if (cPlnSol.ReadSolFile(sFile) >= 0)
+            if (cPlnSol.ReadSolFile(sPathName) >= 0)
             {
                 cPlnSol.sPlnSolPath = sPath;
                 if (!cPlnSol.ReadData())
@@ -91,7 +91,7 @@ namespace ElectordAnalies.Form_Parts
             else
             {
                 cPlnSol.sPlnSolPath = sPath;
-                cPlnSol.sPlnSolName = sTemp;
+                cPlnSol.sPlnSolName = sSolName;
                 CtrlDGV_SolCon_PlanView.Rows.Clear();
                 cPlnSol.lModulInfo.Clear();
                 return -1;
@@ -111,16 +111,16 @@ namespace ElectordAnalies.Form_Parts
             // new plan.
             if (0 >= sFile.Length)
             {
-                OpenFileDialog FilOpenFileDlg = new OpenFileDialog();
-                FilOpenFileDlg.InitialDirectory = sPath;
-                FilOpenFileDlg.AddExtension = true;
-                FilOpenFileDlg.CheckFileExists = true;
-                FilOpenFileDlg.Filter = "Data File（*.PlnSol）|*.PlnSol";
-                FilOpenFileDlg.Title = "请选择文件";
+                OpenFileDialog openFileDlg = new OpenFileDialog();
+                openFileDlg.InitialDirectory = sPath;
+                openFileDlg.AddExtension = true;
+                openFileDlg.CheckFileExists = true;
+                openFileDlg.Filter = "Data File（*.PlnSol）|*.PlnSol";
+                openFileDlg.Title = "请选择文件";
 
-                if (FilOpenFileDlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                if (openFileDlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    sFile = FilOpenFileDlg.FileName;
+                    sFile = openFileDlg.FileName;
                     sPath = sFile;
                     // The text is split at the last backslash. The folder keeps its trailing
                     // separator and the name keeps its extension, which OpenSolution strips.
@@ -207,20 +207,20 @@ namespace ElectordAnalies.Form_Parts
             {
                 string sPath = CtrlTB_SWPath.Text.Trim();
                 string sFile = CtrlTB_Solution_Name.Text.Trim();
-                string sTemp = sFile;
+                string sSolName = sFile;
                 int nIndex = sFile.LastIndexOf(".");
                 if (0 < nIndex)
                 {
-                    sTemp = sFile.Substring(0, nIndex);
+                    sSolName = sFile.Substring(0, nIndex);
                 }
                 // "Plan.PlnSol" and "Plan" both give "<folder>\Plan.PlnSol".
-                string sPathName = sPath + "\\" + sTemp + ".PlnSol";
+                string sPathName = sPath + "\\" + sSolName + ".PlnSol";
                 // A missing file is created as a new, empty plan.
                 if (!File.Exists(sPathName))
                 {
                     cPlnSol.sPlnSolPath = sPath;
-                    cPlnSol.sPlnSolName = sTemp;
-                    cPlnSol.WriteSolFile(sPath, sTemp);
+                    cPlnSol.sPlnSolName = sSolName;
+                    cPlnSol.WriteSolFile(sPath, sSolName);
                     CtrlDGV_SolCon_PlanView.Rows.Clear();
                     cPlnSol.lModulInfo.Clear();
                 }
@@ -286,11 +286,11 @@ namespace ElectordAnalies.Form_Parts
                 {
                     // Parts are matched by name in column 0, so every part with that name is
                     // targeted.
-                    string sTempName = CtrlDGV_SolCon_PlanView.Rows[index].Cells[0].Value.ToString();
+                    string sPartName = CtrlDGV_SolCon_PlanView.Rows[index].Cells[0].Value.ToString();
                     CtrlDGV_SolCon_PlanView.Rows.RemoveAt(index);
                     for (int i = 0; i < cPlnSol.lModulInfo.Count; ++i)
                     {
-                        if (sTempName == cPlnSol.lModulInfo[i].sPartName)
+                        if (sPartName == cPlnSol.lModulInfo[i].sPartName)
                         {
                             cPlnSol.lModulInfo.Remove(cPlnSol.lModulInfo[i]);
                             --i;
@@ -339,11 +339,11 @@ namespace ElectordAnalies.Form_Parts
                 {
                     if (CtrlDGV_SolCon_PlanView.Rows[index].Selected)
                     {
-                        string sTempName = CtrlDGV_SolCon_PlanView.Rows[index].Cells[0].Value.ToString();
+                        string sPartName = CtrlDGV_SolCon_PlanView.Rows[index].Cells[0].Value.ToString();
                         CtrlDGV_SolCon_PlanView.Rows.RemoveAt(index);
                         for (int i = 0; i < cPlnSol.lModulInfo.Count; ++i)
                         {
-                            if (sTempName == cPlnSol.lModulInfo[i].sPartName)
+                            if (sPartName == cPlnSol.lModulInfo[i].sPartName)
                             {
                                 cPlnSol.lModulInfo.Remove(cPlnSol.lModulInfo[i]);
                                 --i;
