@@ -561,7 +561,7 @@ namespace ElectordAnalies.Form_Parts
             if (enumReportType.ReportPDFJpg == cConfig.eReportType ||
                 enumReportType.ReportExcelJpg == cConfig.eReportType)
             {
-                int I = 0;
+                int nMeaGroupCount = 0;
                 int nGroupCount = cWorkSpace.cProgram.cProGroupList.Count;
                 string sGroupName = "";
                 string sKey = "";
@@ -581,9 +581,9 @@ namespace ElectordAnalies.Form_Parts
                     }
                 }
                 string sWhat = "";
-                I = sMeaGroupList.Count;
+                nMeaGroupCount = sMeaGroupList.Count;
                 // If there are no measure groups, nothing is output and no data is saved.
-                if (I <= 0)
+                if (nMeaGroupCount <= 0)
                 {
                     this.Cursor = Cursors.Default;
                     return;
@@ -594,7 +594,7 @@ namespace ElectordAnalies.Form_Parts
                     string sGroup = "";
                     // A single group is written as a one-page report. Several groups are written
                     // one page each.
-                    if (I <= 1)
+                    if (nMeaGroupCount <= 1)
                     {
                         nResult = cServerFunction.ExecuteReportOutput("ELECTROD", "OUTPUTREPORT_SAVEPDF_ONEPAGE");
                     }
@@ -602,7 +602,7 @@ namespace ElectordAnalies.Form_Parts
                     {
                         // All measure groups are hidden first, so each page shows only its own
                         // group.
-                        for (int n = 0; n < I; n++)
+                        for (int n = 0; n < nMeaGroupCount; n++)
                         {
                             sGroup = sMeaGroupList[n];
                             cWorkSpace.cProgram.fpSetGroupDisplay(sGroup, false);//把检测组点隐藏
@@ -610,7 +610,7 @@ namespace ElectordAnalies.Form_Parts
                         // The first page is START, the last is END and the others are MID. For
                         // example, three groups give START for group 0, MID for group 1 and END
                         // for group 2. Each page hides the previous group before showing its own.
-                        for (int m = 0; m < I; m++)
+                        for (int m = 0; m < nMeaGroupCount; m++)
                         {
                             if (0 == m)
                             {
@@ -635,7 +635,7 @@ namespace ElectordAnalies.Form_Parts
                                 }
                                 sGroup = sMeaGroupList[m - 1];
                                 cWorkSpace.cProgram.fpSetGroupDisplay(sGroup, false);
-                                if (I - 1 == m)
+                                if (nMeaGroupCount - 1 == m)
                                 {
                                     sWhat = "OUTPUTREPORT_SAVEPDF_END";
                                 }
@@ -654,19 +654,19 @@ namespace ElectordAnalies.Form_Parts
                 }
                 else if (enumReportType.ReportExcelJpg == cConfig.eReportType)
                 {
-                    if (I <= 1)
+                    if (nMeaGroupCount <= 1)
                     {
                         nResult = cServerFunction.ExecuteReportOutput("ELECTROD", "OUTPUTREPORT_SAVEExcel_ONEPAGE");
                     }
                     else
                     {
                         string sGroup = "";
-                        for (int k = 0; k < I; k++)
+                        for (int k = 0; k < nMeaGroupCount; k++)
                         {
                             sGroup = sMeaGroupList[k];
                             cWorkSpace.cProgram.fpSetGroupDisplay(sGroup, false);
                         }
-                        for (int j = 0; j < I; j++)
+                        for (int j = 0; j < nMeaGroupCount; j++)
                         {
                             if (0 == j)  //导入第1个组    OUTPUTREPORT_SAVEExcel_START
                             {
@@ -685,7 +685,7 @@ namespace ElectordAnalies.Form_Parts
                                 }
                                 sGroup = sMeaGroupList[j - 1];
                                 cWorkSpace.cProgram.fpSetGroupDisplay(sGroup, false);//清空上一个点组信息
-                                if (I - 1 == j)  //等于最大
+                                if (nMeaGroupCount - 1 == j)  //等于最大
                                 {
                                     sWhat = "OUTPUTREPORT_SAVEExcel_END";
                                 }
@@ -739,8 +739,7 @@ namespace ElectordAnalies.Form_Parts
 
         private void CtrlCB_MeasureUseColor1_CheckedChanged(object sender, EventArgs e)
         {
-            bool bVerify = CtrlCB_MeasureUseColor1.Checked;
-            CtrlPB_Color1.Enabled = bVerify;
+            CtrlPB_Color1.Enabled = CtrlCB_MeasureUseColor1.Checked;
             // Each colour checkbox switches picking to elements, so that a face can be clicked to
             // supply its colour.
             cServerFunction.changeSelectType(enumSelectType.Element);
@@ -758,8 +757,7 @@ namespace ElectordAnalies.Form_Parts
 
         private void CtrlCB_MeasureUseColor2_CheckedChanged(object sender, EventArgs e)
         {
-            bool bVerify = CtrlCB_MeasureUseColor2.Checked;
-            CtrlPB_Color2.Enabled = bVerify;
+            CtrlPB_Color2.Enabled = CtrlCB_MeasureUseColor2.Checked;
             cServerFunction.changeSelectType(enumSelectType.Element);
         }
         private void CtrlPB_Color2_Click(object sender, EventArgs e)
@@ -772,8 +770,7 @@ namespace ElectordAnalies.Form_Parts
 
         private void CtrlCB_MeasureUseColor3_CheckedChanged(object sender, EventArgs e)
         {
-            bool bVerify = CtrlCB_MeasureUseColor3.Checked;
-            CtrlPB_Color3.Enabled = bVerify;
+            CtrlPB_Color3.Enabled = CtrlCB_MeasureUseColor3.Checked;
             cServerFunction.changeSelectType(enumSelectType.Element);
         }
 
@@ -787,8 +784,7 @@ namespace ElectordAnalies.Form_Parts
 
         private void CtrlCB_MeasureUseColor4_CheckedChanged(object sender, EventArgs e)
         {
-            bool bVerify = CtrlCB_MeasureUseColor4.Checked;
-            CtrlPB_Color4.Enabled = bVerify;
+            CtrlPB_Color4.Enabled = CtrlCB_MeasureUseColor4.Checked;
             cServerFunction.changeSelectType(enumSelectType.Element);
         }
 
@@ -802,8 +798,7 @@ namespace ElectordAnalies.Form_Parts
 
         private void CtrlCB_MeasureUseColor5_CheckedChanged(object sender, EventArgs e)
         {
-            bool bVerify = CtrlCB_MeasureUseColor5.Checked;
-            CtrlPB_Color5.Enabled = bVerify;
+            CtrlPB_Color5.Enabled = CtrlCB_MeasureUseColor5.Checked;
             cServerFunction.changeSelectType(enumSelectType.Element);
         }
         private void CtrlPB_Color5_Click(object sender, EventArgs e)
@@ -833,7 +828,7 @@ namespace ElectordAnalies.Form_Parts
 
         private void CtrlComb_WorkpieceName_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string sName = CtrlComb_WorkpieceName.Text.ToString();
+            string sName = CtrlComb_WorkpieceName.Text;
             // The part folder is the CAD path plus the chosen name. The numbers list is rebuilt
             // from the files found there.
             string[] nameList = Directory.GetFiles(cConfig.sCadPath + "\\" + sName);

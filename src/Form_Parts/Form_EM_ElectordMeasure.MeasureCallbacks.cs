@@ -35,10 +35,10 @@ namespace ElectordAnalies.Form_Parts
             cMeasuringGeoPnt.cData.NormGeo().I.dNormalValue = cCurPt.cVec.I;
             cMeasuringGeoPnt.cData.NormGeo().J.dNormalValue = cCurPt.cVec.J;
             cMeasuringGeoPnt.cData.NormGeo().K.dNormalValue = cCurPt.cVec.K;
-            ((CCreateManualTouch)(cMeasuringGeoPnt.cCreateData.AutoTouch())).eMode = enumCreateMode.Touch;
+            cMeasuringGeoPnt.cCreateData.AutoTouch().eMode = enumCreateMode.Touch;
             cMeasuringGeoPnt.cCreateData.AutoTouch().nPntNum = 1;
-            ((CCreateManualTouch)(cMeasuringGeoPnt.cCreateData.AutoTouch())).bManualPath = true;
-            List<CPartData> cCmds = ((CCreateManualTouch)(cMeasuringGeoPnt.cCreateData.AutoTouch())).cPartDataList;
+            cMeasuringGeoPnt.cCreateData.AutoTouch().bManualPath = true;
+            List<CPartData> cCmds = cMeasuringGeoPnt.cCreateData.AutoTouch().cPartDataList;
             cCmds.Clear();
 
             // On the first coordinate point only, the probe is first lifted straight up from
@@ -133,10 +133,10 @@ namespace ElectordAnalies.Form_Parts
             cMeasuringGeoPnt.cData.NormGeo().I.dNormalValue = cCurPt.cVec.I;
             cMeasuringGeoPnt.cData.NormGeo().J.dNormalValue = cCurPt.cVec.J;
             cMeasuringGeoPnt.cData.NormGeo().K.dNormalValue = cCurPt.cVec.K;
-            ((CCreateManualTouch)(cMeasuringGeoPnt.cCreateData.AutoTouch())).eMode = enumCreateMode.Touch;
+            cMeasuringGeoPnt.cCreateData.AutoTouch().eMode = enumCreateMode.Touch;
             cMeasuringGeoPnt.cCreateData.AutoTouch().nPntNum = 1;
-            ((CCreateManualTouch)(cMeasuringGeoPnt.cCreateData.AutoTouch())).bManualPath = true;
-            List<CPartData> cCmds = ((CCreateManualTouch)(cMeasuringGeoPnt.cCreateData.AutoTouch())).cPartDataList;
+            cMeasuringGeoPnt.cCreateData.AutoTouch().bManualPath = true;
+            List<CPartData> cCmds = cMeasuringGeoPnt.cCreateData.AutoTouch().cPartDataList;
             cCmds.Clear();
             // The approach through the safety point happens only for Safty and End points. Direct
             // points go straight to the touch.
@@ -197,10 +197,10 @@ namespace ElectordAnalies.Form_Parts
             cMeasuringGeoPnt.cData.NormGeo().I.dNormalValue = cCurPt.cVec.I;
             cMeasuringGeoPnt.cData.NormGeo().J.dNormalValue = cCurPt.cVec.J;
             cMeasuringGeoPnt.cData.NormGeo().K.dNormalValue = cCurPt.cVec.K;
-            ((CCreateManualTouch)(cMeasuringGeoPnt.cCreateData.AutoTouch())).eMode = enumCreateMode.Touch;
+            cMeasuringGeoPnt.cCreateData.AutoTouch().eMode = enumCreateMode.Touch;
             cMeasuringGeoPnt.cCreateData.AutoTouch().nPntNum = 1;
-            ((CCreateManualTouch)(cMeasuringGeoPnt.cCreateData.AutoTouch())).bManualPath = true;
-            List<CPartData> cCmds = ((CCreateManualTouch)(cMeasuringGeoPnt.cCreateData.AutoTouch())).cPartDataList;
+            cMeasuringGeoPnt.cCreateData.AutoTouch().bManualPath = true;
+            List<CPartData> cCmds = cMeasuringGeoPnt.cCreateData.AutoTouch().cPartDataList;
             cCmds.Clear();
 
             // bFirstMeasrePnt is cleared here, so the lift from the current position happens once
@@ -642,11 +642,11 @@ namespace ElectordAnalies.Form_Parts
             ReEvalPcsPoint();
 
             //calculate the angle error, evaluate the x direction
-            double ix = 1; double jx = 0; double kx = 0;
+            double ix = 1; double jx = 0; double dXAngle = 0;
             cWorkSpace.cPcsMange.cPcsManageData.cActPcs.Trans_IJK_To_Actuel(ref ii, ref jj, ref kk);
             // The angle is taken in the XY plane only, because both K components are set to 0.
-            CPublicHolder.cConsAlg.Coordinate_VectorAngle(ii, jj, 0, ix, jx, 0, ref kx);
-            dAngle = kx;
+            CPublicHolder.cConsAlg.Coordinate_VectorAngle(ii, jj, 0, ix, jx, 0, ref dXAngle);
+            dAngle = dXAngle;
             // The result is shifted by π, not 2π, when it falls outside ±π. It is then converted
             // to degrees.
             if (dAngle > CPubData.dPI)

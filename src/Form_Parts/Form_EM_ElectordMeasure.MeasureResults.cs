@@ -306,14 +306,14 @@ namespace ElectordAnalies.Form_Parts
 
             CMeaPoint cMeaPnt = CPublicHolder.cMeaPointList.GetCur(nIndex - 1, cWorkSpace.cPcsMange);
 
-            CPnt pcs = new CPnt();
+            CPnt cNominalPnt = new CPnt();
             //直接搜索出反向矢量
             CVec direVec = new CVec();
             direVec.I = 0;
             direVec.J = 0;
             direVec.K = 0;
 
-            if (cServerFunction.FindPntByXYZ(cMeaPnt.X, cMeaPnt.Y, cMeaPnt.Z, ref pcs,ref direVec))
+            if (cServerFunction.FindPntByXYZ(cMeaPnt.X, cMeaPnt.Y, cMeaPnt.Z, ref cNominalPnt,ref direVec))
             {
                 double dAngle = 0;
                 CPublicHolder.cConsAlg.Coordinate_VectorAngle(direVec.I, direVec.J, direVec.K, cMeaPnt.I, cMeaPnt.J, cMeaPnt.K, ref dAngle);
@@ -326,25 +326,25 @@ namespace ElectordAnalies.Form_Parts
 
                 CElectordPoint cElectordPoint = new CElectordPoint();
 
-                cElectordPoint.cPnt.X = pcs.X;
-                cElectordPoint.cPnt.Y = pcs.Y;
-                cElectordPoint.cPnt.Z = pcs.Z;
+                cElectordPoint.cPnt.X = cNominalPnt.X;
+                cElectordPoint.cPnt.Y = cNominalPnt.Y;
+                cElectordPoint.cPnt.Z = cNominalPnt.Z;
                 cElectordPoint.cVec.I = direVec.I;
                 cElectordPoint.cVec.J = direVec.J;
                 cElectordPoint.cVec.K = direVec.K;
 
                 //计算理论点的回退点；
-                cElectordPoint.cBackPoint.X = pcs.X + dMeaBackDistance * direVec.I;
-                cElectordPoint.cBackPoint.Y = pcs.Y + dMeaBackDistance * direVec.J;
-                cElectordPoint.cBackPoint.Z = pcs.Z + dMeaBackDistance * direVec.K;
+                cElectordPoint.cBackPoint.X = cNominalPnt.X + dMeaBackDistance * direVec.I;
+                cElectordPoint.cBackPoint.Y = cNominalPnt.Y + dMeaBackDistance * direVec.J;
+                cElectordPoint.cBackPoint.Z = cNominalPnt.Z + dMeaBackDistance * direVec.K;
 
                 //计算安全点
 
-                CPnt cPoitFrom = cElectordPoint.cBackPoint.Copy();
-                cPlane.GetPlanePnt(ref cPoitFrom);
+                CPnt cSaftyPnt = cElectordPoint.cBackPoint.Copy();
+                cPlane.GetPlanePnt(ref cSaftyPnt);
 
                 //安全点
-                cPoitFrom.CopyTo(cElectordPoint.cSaftyPoint);
+                cSaftyPnt.CopyTo(cElectordPoint.cSaftyPoint);
 
                 cElectordPoint.eState = enumPointState.Jump;
 
@@ -366,7 +366,7 @@ namespace ElectordAnalies.Form_Parts
                 cMeaPntList.Add(cElectordPoint);
 
                 cServerFunction.SetPathShowMode(2, System.Drawing.Color.Red, 2);
-                DisplayPath(pcs, false, enumPathType.Plan);
+                DisplayPath(cNominalPnt, false, enumPathType.Plan);
 
                 nCurrentRunningIndex = cMeaPntList.Count - 1;
 
@@ -407,14 +407,14 @@ namespace ElectordAnalies.Form_Parts
         void GetMaxIndexOfMeaList()
         {
             nMaxIndexOfMeaPnt = 0;
-            int nMaxIndex = -1;
+            int nPntIndex = -1;
           
             foreach (CElectordPoint pnt in cMeaPntList)
             {
-                nMaxIndex = CPubData.ToInt(Regex.Replace(pnt.sName, "[a-z]", "", RegexOptions.IgnoreCase));
-                if (nMaxIndexOfMeaPnt < nMaxIndex)
+                nPntIndex = CPubData.ToInt(Regex.Replace(pnt.sName, "[a-z]", "", RegexOptions.IgnoreCase));
+                if (nMaxIndexOfMeaPnt < nPntIndex)
                 {
-                    nMaxIndexOfMeaPnt = nMaxIndex;
+                    nMaxIndexOfMeaPnt = nPntIndex;
                 }
             }
 
@@ -622,10 +622,10 @@ namespace ElectordAnalies.Form_Parts
 
                         if (cPnt.eState == enumPointState.JumpPoint)
                         {
-                            CPnt nBPr = new CPnt();
-                            if (OptPCSNeighbourPnts(lastPnt, cPnt, ref nBPr) >= 0)
+                            CPnt cNeighPnt = new CPnt();
+                            if (OptPCSNeighbourPnts(lastPnt, cPnt, ref cNeighPnt) >= 0)
                             {
-                                cServerFunction.Path_AddPoint(nBPr.X, nBPr.Y, nBPr.Z, false, 2);
+                                cServerFunction.Path_AddPoint(cNeighPnt.X, cNeighPnt.Y, cNeighPnt.Z, false, 2);
                             }
                         }
 
@@ -659,11 +659,11 @@ namespace ElectordAnalies.Form_Parts
                 else
                 {
                     lastPnt = null;
-                    CElectordPoint cNextPnt = null;
+                    CElectordPoint cCurPnt = null;
                     bool bSafe = false;
                     for (int i = 0; i < cPcsPntList.Count; i++)
                     {
-                        cNextPnt = cPcsPntList[i];
+                        cCurPnt = cPcsPntList[i];
 
                         if (i + 1 < cPcsPntList.Count)
                         {
@@ -675,34 +675,34 @@ namespace ElectordAnalies.Form_Parts
                         }
 
                         //上次测量无效或第一个测量，增加安全路径
-                        if ((enumPointState.SnakeMeasureUnValid == cNextPnt.eState || enumPointState.End == cNextPnt.eState || i == 0| bSafe))
+                        if ((enumPointState.SnakeMeasureUnValid == cCurPnt.eState || enumPointState.End == cCurPnt.eState || i == 0| bSafe))
                         {
-                            cServerFunction.Path_AddPoint(cNextPnt.cSaftyPoint.X, cNextPnt.cSaftyPoint.Y, cNextPnt.cSaftyPoint.Z, false, 2);
+                            cServerFunction.Path_AddPoint(cCurPnt.cSaftyPoint.X, cCurPnt.cSaftyPoint.Y, cCurPnt.cSaftyPoint.Z, false, 2);
                         }
 
-                        cServerFunction.Path_AddPoint(cNextPnt.cBackPoint.X, cNextPnt.cBackPoint.Y, cNextPnt.cBackPoint.Z, false, 2);
-                        cServerFunction.Path_AddPoint(cNextPnt.cPnt.X, cNextPnt.cPnt.Y, cNextPnt.cPnt.Z, true, 1);
-                        cServerFunction.Path_AddPoint(cNextPnt.cBackPoint.X, cNextPnt.cBackPoint.Y, cNextPnt.cBackPoint.Z, false, 2);
+                        cServerFunction.Path_AddPoint(cCurPnt.cBackPoint.X, cCurPnt.cBackPoint.Y, cCurPnt.cBackPoint.Z, false, 2);
+                        cServerFunction.Path_AddPoint(cCurPnt.cPnt.X, cCurPnt.cPnt.Y, cCurPnt.cPnt.Z, true, 1);
+                        cServerFunction.Path_AddPoint(cCurPnt.cBackPoint.X, cCurPnt.cBackPoint.Y, cCurPnt.cBackPoint.Z, false, 2);
                         bSafe = false;
 
-                        if (cNextPnt.eState == enumPointState.JumpPoint)
+                        if (cCurPnt.eState == enumPointState.JumpPoint)
                         {
-                            CPnt nBPr = new CPnt();
-                            if (OptPCSNeighbourPnts(lastPnt, cNextPnt, ref nBPr) >= 0)
+                            CPnt cNeighPnt = new CPnt();
+                            if (OptPCSNeighbourPnts(lastPnt, cCurPnt, ref cNeighPnt) >= 0)
                             {
-                                cServerFunction.Path_AddPoint(nBPr.X, nBPr.Y, nBPr.Z, false, 2);
+                                cServerFunction.Path_AddPoint(cNeighPnt.X, cNeighPnt.Y, cNeighPnt.Z, false, 2);
                             }
                         }
 
-                        if (null != lastPnt && lastPnt.sProbeName != cNextPnt.sProbeName)
+                        if (null != lastPnt && lastPnt.sProbeName != cCurPnt.sProbeName)
                         {
                             bSafe = true;
                         }
 
-                        if (enumPointState.SnakeMeasureUnValid == cNextPnt.eState || enumPointState.RunValid == cNextPnt.eState)
+                        if (enumPointState.SnakeMeasureUnValid == cCurPnt.eState || enumPointState.RunValid == cCurPnt.eState)
                         {
                             //最后一点增加安全点
-                            cServerFunction.Path_AddPoint(cNextPnt.cSaftyPoint.X, cNextPnt.cSaftyPoint.Y, cNextPnt.cSaftyPoint.Z, false, 2);
+                            cServerFunction.Path_AddPoint(cCurPnt.cSaftyPoint.X, cCurPnt.cSaftyPoint.Y, cCurPnt.cSaftyPoint.Z, false, 2);
                         }
                         else
                         {
@@ -710,7 +710,7 @@ namespace ElectordAnalies.Form_Parts
                             {
                                 if (enumPointState.SnakeMeasureUnValid == lastPnt.eState || enumPointState.Jump == lastPnt.eState)
                                 {
-                                    cServerFunction.Path_AddPoint(cNextPnt.cSaftyPoint.X, cNextPnt.cSaftyPoint.Y, cNextPnt.cSaftyPoint.Z, false, 2);
+                                    cServerFunction.Path_AddPoint(cCurPnt.cSaftyPoint.X, cCurPnt.cSaftyPoint.Y, cCurPnt.cSaftyPoint.Z, false, 2);
                                 }
                             }
                         }

@@ -191,8 +191,7 @@ namespace ElectordAnalies.Form_Parts
 					for (int t = 0; t < dirs.Length; t++)
 					{
 						// The whole folder name, so a folder named "A.01" is listed as "A.01".
-						string v = Path.GetFileName(dirs[t]);
-						pathList.Add(v);
+						pathList.Add(Path.GetFileName(dirs[t]));
 						nCout++;
 
 					}
@@ -285,40 +284,40 @@ namespace ElectordAnalies.Form_Parts
         /// <summary>
         /// 将下一测点的回退点投影到当前测点平面上，作为过渡点
         /// </summary>
-        /// <param name="fp">下个测点</param>
-        /// <param name="cp">当前测点</param>
-        /// <param name="mp">过渡点</param>
+        /// <param name="cNextPt">下个测点</param>
+        /// <param name="cCurPt">当前测点</param>
+        /// <param name="cMidPnt">过渡点</param>
         /// <returns>1：已投影，-1：无下个测点或两测点平行，-2：测针不同</returns>
-        private int OptPCSNeighbourPnts(CElectordPoint fp, CElectordPoint cp, ref CPnt mp)
+        private int OptPCSNeighbourPnts(CElectordPoint cNextPt, CElectordPoint cCurPt, ref CPnt cMidPnt)
         {
-            // mp always starts as the current point's back point, so callers that get -1 or -2
+            // cMidPnt always starts as the current point's back point, so callers that get -1 or -2
             // still hold a usable position.
-            mp.X = cp.cBackPoint.X;
-            mp.Y = cp.cBackPoint.Y;
-            mp.Z = cp.cBackPoint.Z;
-            if (fp == null)
+            cMidPnt.X = cCurPt.cBackPoint.X;
+            cMidPnt.Y = cCurPt.cBackPoint.Y;
+            cMidPnt.Z = cCurPt.cBackPoint.Z;
+            if (cNextPt == null)
             {
                 return -1;
             }
-            if (fp.sProbeName != cp.sProbeName)
+            if (cNextPt.sProbeName != cCurPt.sProbeName)
             {
                 return -2;
             }
             // Parallel normals mean the two planes never meet at a useful projection, so no
             // transition point is made (0.001 tolerance).
-            if (CPublicHolder.cConsAlg.Construct_IsParallel(fp.cVec.I, fp.cVec.J, fp.cVec.K, cp.cVec.I, cp.cVec.J, cp.cVec.K, 0.001))
+            if (CPublicHolder.cConsAlg.Construct_IsParallel(cNextPt.cVec.I, cNextPt.cVec.J, cNextPt.cVec.K, cCurPt.cVec.I, cCurPt.cVec.J, cCurPt.cVec.K, 0.001))
             {
                 return -1;
             }
-            double dX = fp.cBackPoint.X;
-            double dY = fp.cBackPoint.Y;
-            double dZ = fp.cBackPoint.Z;
+            double dX = cNextPt.cBackPoint.X;
+            double dY = cNextPt.cBackPoint.Y;
+            double dZ = cNextPt.cBackPoint.Z;
             // Projects the next point's back point onto the plane through the current back point
-            // with the current normal; the result replaces mp.
-            CPublicHolder.cConsAlg.Construct_PointToPlane(ref dX, ref dY, ref dZ, cp.cBackPoint.X, cp.cBackPoint.Y, cp.cBackPoint.Z, cp.cVec.I, cp.cVec.J, cp.cVec.K);
-            mp.X = dX;
-            mp.Y = dY;
-            mp.Z = dZ;
+            // with the current normal; the result replaces cMidPnt.
+            CPublicHolder.cConsAlg.Construct_PointToPlane(ref dX, ref dY, ref dZ, cCurPt.cBackPoint.X, cCurPt.cBackPoint.Y, cCurPt.cBackPoint.Z, cCurPt.cVec.I, cCurPt.cVec.J, cCurPt.cVec.K);
+            cMidPnt.X = dX;
+            cMidPnt.Y = dY;
+            cMidPnt.Z = dZ;
             return 1;
         }
 
@@ -400,7 +399,7 @@ namespace ElectordAnalies.Form_Parts
 
 
         /// <summary>
-        /// C1测量工作台平面上的第一个点
+        /// 测量工作台平面上的第一个点
         /// </summary>
         /// <returns></returns>
         private int MeasurePcsFirstMode2()
@@ -723,10 +722,10 @@ namespace ElectordAnalies.Form_Parts
             // replaces a full retract to safety.
             if (cCurPt.eState == enumPointState.Last)
             {
-                CPnt mp = new CPnt();
-                if (this.OptPCSNeighbourPnts(cNextPt, cCurPt, ref mp) >= 0)
+                CPnt cMidPnt = new CPnt();
+                if (this.OptPCSNeighbourPnts(cNextPt, cCurPt, ref cMidPnt) >= 0)
                 {
-                    lisPartData.Add(new CPartData(mp.X - dtx, mp.Y - dty, mp.Z - dtz, enumCmd.MSAFTY2.ToString()));
+                    lisPartData.Add(new CPartData(cMidPnt.X - dtx, cMidPnt.Y - dty, cMidPnt.Z - dtz, enumCmd.MSAFTY2.ToString()));
                 }
             }
             // A probe change on the next point forces that point to approach via its safety point.

@@ -240,7 +240,7 @@ namespace ElectordAnalies.Form_Parts
         /// </summary>
         private void Language_Load()
         {
-            Inspect_Model.CPubData.LanguageInterface.SetFormLanguage(this.Name.ToString(), this, toolTip_btnToolTip, Inspect_Model.CPubData.bIsWriteXml, true);
+            Inspect_Model.CPubData.LanguageInterface.SetFormLanguage(this.Name, this, toolTip_btnToolTip, Inspect_Model.CPubData.bIsWriteXml, true);
         }
         #endregion
 
@@ -252,10 +252,9 @@ namespace ElectordAnalies.Form_Parts
         private int ApplySaftyPlane()
         {
             List<CSaftyPlane> cListSaftyPlaneTemp = cWorkSpace.CadData.cListSaftyPlane.GetCSaftyPlaneList();
-            int nIndex = cListSaftyPlaneTemp.Count;
             // Defaults are stored back into the workspace, so later calls reuse them instead of
             // loading them again.
-            if (nIndex == 0)
+            if (cListSaftyPlaneTemp.Count == 0)
             {
                 cListSaftyPlaneTemp = cServerFunction.LoadDefaultSaftyPlane(cElectordAnalies.dDefaultSaftyPlaneOffset);
                 cWorkSpace.CadData.cListSaftyPlane.SetCSaftyPlaneList(cListSaftyPlaneTemp);
@@ -759,11 +758,11 @@ namespace ElectordAnalies.Form_Parts
                 return;
             }
             //计算点放到用户组中  组信息必须有
-            string sTemp = string.Format("{0}_GROUP_{1}", cElectordAnalies.sMeaPerfix, 0);
+            string sGroupName = string.Format("{0}_GROUP_{1}", cElectordAnalies.sMeaPerfix, 0);
             // The group is deleted and re-added, so regenerating replaces the previous points
             // instead of appending to them.
-            cWorkSpace.cProgram.DeleteGroup(sTemp);
-            AddGroup(sTemp);
+            cWorkSpace.cProgram.DeleteGroup(sGroupName);
+            AddGroup(sGroupName);
 
             cProgramOperator.AddDefaultSingleNode(enumProgNodeType.blank, 1.ToString());
             cProgramOperator.RefreshTreeView(false);

@@ -341,11 +341,9 @@ namespace ElectordAnalies.Form_Parts
                 return;
             }
 
-            string sPath = "";
+            string sWorkpieceName = "";
             string sCadPath = "";
             int nLength = sFileName.Length;
-            string sPath1 = sFileName.Substring(0, sFileName.LastIndexOf('\\'));
-
             string sFileNameNoPath = sFileName.Substring(sFileName.LastIndexOf('\\') + 1, nLength - sFileName.LastIndexOf('\\') - 1);
 
             nLength = sFileName.Length;
@@ -354,13 +352,13 @@ namespace ElectordAnalies.Form_Parts
             // path and the workpiece name stays empty.
             if (nLastIndex2 > 0)
             {
-                sPath = sFileName.Substring(nLastIndex2 + 1, nLastIndex - nLastIndex2 - 1);
+                sWorkpieceName = sFileName.Substring(nLastIndex2 + 1, nLastIndex - nLastIndex2 - 1);
                 sCadPath = sFileName.Substring(0, nLastIndex2);
             }
             else
             {
                 sCadPath = sFileName.Substring(0, nLastIndex);
-                sPath = "";
+                sWorkpieceName = "";
             }
             cConfig.sCadPath = sCadPath;
             // cConfig.sCadPath is set before GetModuleFile, because that call uses it to refresh
@@ -368,7 +366,7 @@ namespace ElectordAnalies.Form_Parts
             GetModuleFile();
             // With no workpiece folder, the number list is reduced to just this file, so that the
             // SelectedItem assignment below can find it.
-            if (sPath.Length <= 0)
+            if (sWorkpieceName.Length <= 0)
             {// 测量数据存放目录为空
                 CtrlComb_WorkpieceName.SelectedItem = sCadPath;
                 CtrlComb_WorkpieceNo.Items.Clear();
@@ -376,10 +374,10 @@ namespace ElectordAnalies.Form_Parts
             }
             else
             {
-                CtrlComb_WorkpieceName.SelectedItem = sPath;
+                CtrlComb_WorkpieceName.SelectedItem = sWorkpieceName;
             }
             CtrlComb_WorkpieceNo.SelectedItem = sFileNameNoPath;
-            OpenElectordFile(sCadPath, sPath, sFileNameNoPath, true);
+            OpenElectordFile(sCadPath, sWorkpieceName, sFileNameNoPath, true);
         }
 
         /// <summary>
@@ -689,14 +687,13 @@ namespace ElectordAnalies.Form_Parts
             // Advancing the index before GoToNextMeasure means the skipped point is never probed;
             // the next measurement starts from the following entry.
             nCurrentRunningIndex++;
-            int nRes = GoToNextMeasure();
-            return nRes;
+            return GoToNextMeasure();
         }
 
-        public int MeasureNextPoint(bool bRestar = false)
+        public int MeasureNextPoint(bool bRestart = false)
         {
-            // Passing bRestar clears the stopped state, so the status check below runs again.
-            if (bRestar)
+            // Passing bRestart clears the stopped state, so the status check below runs again.
+            if (bRestart)
                 bStoped = false;
             // While not stopped, nothing is sent unless the motion part reports Free, and the
             // method returns -1. When stopped, this check is skipped.
