@@ -50,7 +50,7 @@ namespace ElectordAnalies.Form_Parts
             double dTestValue = 0.9;
             // A normal whose three components are all within 0.001 of zero gives no direction, so
             // the point is skipped.
-            double dTestVlueI = 0.001;
+            double dZeroLimit = 0.001;
 
             double dX = 0, dY = 0, dZ = 0;
             double dI = 0, dJ = 0, dK = 0;
@@ -68,9 +68,9 @@ namespace ElectordAnalies.Form_Parts
 
                 // Without this check, a zero vector would still fail every 0.9 test. Skipping it
                 // early keeps it out of the per-axis checks.
-                if (System.Math.Abs(dI) <= dTestVlueI
-                    && System.Math.Abs(dJ) <= dTestVlueI
-                    && System.Math.Abs(dK) <= dTestVlueI) // 无法判断触测方向
+                if (System.Math.Abs(dI) <= dZeroLimit
+                    && System.Math.Abs(dJ) <= dZeroLimit
+                    && System.Math.Abs(dK) <= dZeroLimit) // 无法判断触测方向
                     continue;
                 cTmpVec.I = dI; cTmpVec.J = dJ; cTmpVec.K = dK;
                 // Only the first qualifying point per face is used, and later hits on the same
@@ -345,7 +345,7 @@ namespace ElectordAnalies.Form_Parts
         /// </summary>
         private bool FormToDate()
         {
-            cElectordMeasure.dMaterialThickness = CPubData.ToDouble(CtrlTB_MaterialThick.Text.ToString());
+            cElectordMeasure.dMaterialThickness = CPubData.ToDouble(CtrlTB_MaterialThick.Text);
             cElectordMeasure.bAutomaticAngle =
                 CtrlCB_WorkpieceAutomaticAngle.Checked;
             cElectordMeasure.bAutoAnalyse =
@@ -387,10 +387,10 @@ namespace ElectordAnalies.Form_Parts
                 CtrlCB_MeasureManualLeiWei.Checked;
             cElectordMeasure.bCoordinateMode = CtrlCB_CoordinateMode.Checked;
 
-            cElectordMeasure.dMeasureArea = CPubData.ToDouble(CtrlTB_MeasureArea.Text.ToString());
-            cElectordMeasure.dMeasureOutRadius = CPubData.ToDouble(CtrlTB_MeasureOutRadius.Text.ToString());
-            cElectordMeasure.dMeasureInRadius = CPubData.ToDouble(CtrlTB_MeasureInRadius.Text.ToString());
-            cElectordMeasure.dMeasureOffset = CPubData.ToDouble(CtrlTB_MeasureOffset.Text.ToString());
+            cElectordMeasure.dMeasureArea = CPubData.ToDouble(CtrlTB_MeasureArea.Text);
+            cElectordMeasure.dMeasureOutRadius = CPubData.ToDouble(CtrlTB_MeasureOutRadius.Text);
+            cElectordMeasure.dMeasureInRadius = CPubData.ToDouble(CtrlTB_MeasureInRadius.Text);
+            cElectordMeasure.dMeasureOffset = CPubData.ToDouble(CtrlTB_MeasureOffset.Text);
             cElectordMeasure.cMeaPntList = cMeaPntList.ConvertAll(p => p.Copy());
             cElectordMeasure.cPcsPntList = cPcsPntList.ConvertAll(p => p.Copy());
             return true;
@@ -402,18 +402,18 @@ namespace ElectordAnalies.Form_Parts
         }
         private void CtrlComb_WorkpieceNo_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string sWorkpieceName = CtrlComb_WorkpieceName.Text.ToString();
-            string sWorkpieceNo = CtrlComb_WorkpieceNo.Text.ToString();
+            string sWorkpieceName = CtrlComb_WorkpieceName.Text;
+            string sWorkpieceNo = CtrlComb_WorkpieceNo.Text;
 
             // The number must look like "no.ver" with a non-empty part before the last dot.
             // Otherwise nothing changes, including bLoadFlag.
-            int iPoint = sWorkpieceNo.LastIndexOf(".");
-            if (iPoint <= 0)
+            int iDotIndex = sWorkpieceNo.LastIndexOf(".");
+            if (iDotIndex <= 0)
             {
                 return;
             }
-            string sNo = sWorkpieceNo.Substring(0, iPoint);
-            string sVer = sWorkpieceNo.Substring(iPoint + 1, sWorkpieceNo.Length - iPoint - 1);
+            string sNo = sWorkpieceNo.Substring(0, iDotIndex);
+            string sVer = sWorkpieceNo.Substring(iDotIndex + 1, sWorkpieceNo.Length - iDotIndex - 1);
             // The expected file name is sCadPath\name\TGW\name_no_ver.tgdata.
             string sFileName = cConfig.sCadPath + "\\" + sWorkpieceName + "\\TGW\\" + sWorkpieceName + "_" + sNo + "_" + sVer + ".tgdata";
 
@@ -481,8 +481,7 @@ namespace ElectordAnalies.Form_Parts
             }
             double xx = 0, yy = 0, zz = 0, aa = 0, bb = 0, probeRadius = 0, probeHight = 0, probeLength = 0;
             double ex = 0, ey = 0, ez = 0;
-            int r = cMoveCtl.Probe_Get_CaliResult(sHandName, sToolName, ref xx, ref yy, ref zz, ref aa, ref bb, ref probeRadius, ref probeHight, ref probeLength, ref ex, ref ey, ref ez);
-            if (1 == r)
+            if (1 == cMoveCtl.Probe_Get_CaliResult(sHandName, sToolName, ref xx, ref yy, ref zz, ref aa, ref bb, ref probeRadius, ref probeHight, ref probeLength, ref ex, ref ey, ref ez))
             {
                 cServerFunction.SetNeedleMode((int)enumProbe.Stylus, enumProbeShowMode.Calibrationneedle);               
                 // The zero offset and rotation must be set from the calibration before the path is
@@ -598,15 +597,15 @@ namespace ElectordAnalies.Form_Parts
         /// <summary>
         /// 计算当前坐标系指定点，及List中与它对应测量角度最近的点
         /// </summary>
-        /// <param name="List"></param>
+        /// <param name="aPointList"></param>
         /// <param name="cCurPnt">当前</param>
         /// <param name="bSameAng">true 指与当前对应测头角度一样，false 完全计算</param>
         /// <returns>负数表示无法符合要求</returns>
-        private int GetMinDisPnt(List<CElectordPoint> List, CElectordPoint cCurPnt, bool bSameAng = true)
+        private int GetMinDisPnt(List<CElectordPoint> aPointList, CElectordPoint cCurPnt, bool bSameAng = true)
         {
             // Returns -2 for an empty list. Returns -1 when bSameAng is true and no point shares
             // the probe name. A tie keeps the earlier index.
-            int iCount = List.Count();
+            int iCount = aPointList.Count();
             if (iCount <= 0)
             {
                 return -2;
@@ -618,19 +617,19 @@ namespace ElectordAnalies.Form_Parts
             {
                 if (bSameAng)
                 {
-                    if (cCurPnt.sProbeName != List[i].sProbeName)
+                    if (cCurPnt.sProbeName != aPointList[i].sProbeName)
                     {
                         continue;
                     }
-                    dDis = Math.Sqrt((cCurPnt.cPnt.X - List[i].cPnt.X) * (cCurPnt.cPnt.X - List[i].cPnt.X)
-                                           + (cCurPnt.cPnt.Y - List[i].cPnt.Y) * (cCurPnt.cPnt.Y - List[i].cPnt.Y)
-                                           + (cCurPnt.cPnt.Z - List[i].cPnt.Z) * (cCurPnt.cPnt.Z - List[i].cPnt.Z));
+                    dDis = Math.Sqrt((cCurPnt.cPnt.X - aPointList[i].cPnt.X) * (cCurPnt.cPnt.X - aPointList[i].cPnt.X)
+                                           + (cCurPnt.cPnt.Y - aPointList[i].cPnt.Y) * (cCurPnt.cPnt.Y - aPointList[i].cPnt.Y)
+                                           + (cCurPnt.cPnt.Z - aPointList[i].cPnt.Z) * (cCurPnt.cPnt.Z - aPointList[i].cPnt.Z));
                 }
                 else
                 {
-                    dDis = Math.Sqrt((cCurPnt.cPnt.X - List[i].cPnt.X) * (cCurPnt.cPnt.X - List[i].cPnt.X)
-                                           + (cCurPnt.cPnt.Y - List[i].cPnt.Y) * (cCurPnt.cPnt.Y - List[i].cPnt.Y)
-                                           + (cCurPnt.cPnt.Z - List[i].cPnt.Z) * (cCurPnt.cPnt.Z - List[i].cPnt.Z));
+                    dDis = Math.Sqrt((cCurPnt.cPnt.X - aPointList[i].cPnt.X) * (cCurPnt.cPnt.X - aPointList[i].cPnt.X)
+                                           + (cCurPnt.cPnt.Y - aPointList[i].cPnt.Y) * (cCurPnt.cPnt.Y - aPointList[i].cPnt.Y)
+                                           + (cCurPnt.cPnt.Z - aPointList[i].cPnt.Z) * (cCurPnt.cPnt.Z - aPointList[i].cPnt.Z));
                 }
 
                 if (iIndex < 0)

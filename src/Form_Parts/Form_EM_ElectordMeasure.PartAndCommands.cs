@@ -198,23 +198,23 @@ namespace ElectordAnalies.Form_Parts
             bool result = false;
             double dZ = 0;
             CVec tgVec = new CVec(0, 0, 1, true);
-            bool state = false;
+            bool bFoundTop = false;
             for (int i = 0; i < nCount; i++)
             {
                 // The reference Z comes from the first point that IsParallel treats as parallel to
                 // +Z.
                 if (cPcsPntList[i].cVec.IsParallel(tgVec) == true)
                 {
-                    state = true;
+                    bFoundTop = true;
 
                     dZ = cPcsPntList[i].cPnt.Z;
                     break;
                 }
             }
-            if (state == true)
+            if (bFoundTop == true)
             {
-                int nNum = 0;
-                int nSum = 0;
+                int nAboveCount = 0;
+                int nSideCount = 0;
                 for (int i = 0; i < nCount; i++)
                 {
                     if (cPcsPntList[i].cVec.IsParallel(tgVec) == false)
@@ -227,16 +227,16 @@ namespace ElectordAnalies.Form_Parts
                         }
                         if (dZ < cPcsPntList[i].cPnt.Z)
                         {
-                            nNum++;
+                            nAboveCount++;
                             result = true;
                         }
-                        nSum++;
+                        nSideCount++;
                     }
                 }
                 // This is true only when at least one side point was counted and every counted one
                 // lies strictly above the first horizontal point's Z. If all side points are
                 // skipped, the result is false.
-                if (result == true && nNum == nSum)
+                if (result == true && nAboveCount == nSideCount)
                 {
                     return true;
                 }
@@ -413,7 +413,7 @@ namespace ElectordAnalies.Form_Parts
                 return;
             }
             string sPartName = CtrlTB_PartName.Text.Trim();
-            string pS = CtrlTB_PartSerialNO.Text.Trim();
+            string sPs = CtrlTB_PartSerialNO.Text.Trim();
             string sTip = CtrlTB_PartTip.Text.Trim();
             string sInspector = CtrlCCB_Part_Inspector.Text.Trim();
             string sSender = CtrlCCB_Part_Sender.Text.Trim();
@@ -427,7 +427,7 @@ namespace ElectordAnalies.Form_Parts
                     // whole save. Only the first matching name is considered.
                     if (DialogResult.OK == MessageBox.Show("零件名称有重名,是否更名?", "提示", MessageBoxButtons.OKCancel))
                     {
-                        cPlnSol.lModulInfo[i].sPartPS = pS;
+                        cPlnSol.lModulInfo[i].sPartPS = sPs;
                         cPlnSol.lModulInfo[i].sPartTip = sTip;
                         cModul = cPlnSol.lModulInfo[i];
                         break;
@@ -442,7 +442,7 @@ namespace ElectordAnalies.Form_Parts
             {
                 cModul = new CModulInfo();
                 cModul.sPartName = sPartName;
-                cModul.sPartPS = pS;
+                cModul.sPartPS = sPs;
                 cModul.sPartTip = sTip;
                 // The backslash check avoids a doubled separator when joining the solution path
                 // and name.
@@ -469,11 +469,11 @@ namespace ElectordAnalies.Form_Parts
                 workSpace.SerialSavePcs(cPlnSol.sPlnSolPath, cPlnSol.GetOnlySolName());
             }
             bool isExistSender = false;
-            for (int sdle = 0; sdle < cConfig.cSenderList.Count; sdle++)
+            for (int i = 0; i < cConfig.cSenderList.Count; i++)
             {
                 // An exact, case-sensitive match is required. Any other text is added as a new
                 // entry.
-                if (cConfig.cSenderList[sdle] == sSender)
+                if (cConfig.cSenderList[i] == sSender)
                 {
                     isExistSender = true;
                     break;
@@ -486,9 +486,9 @@ namespace ElectordAnalies.Form_Parts
                 CtrlCCB_Part_Sender.Items.Add(sSender);
             }
             bool isExistInspector = false;
-            for (int ior = 0; ior < cConfig.cInspectorList.Count; ior++)
+            for (int i = 0; i < cConfig.cInspectorList.Count; i++)
             {
-                if (cConfig.cInspectorList[ior] == sInspector)
+                if (cConfig.cInspectorList[i] == sInspector)
                 {
                     isExistInspector = true;
                     break;
@@ -689,11 +689,11 @@ namespace ElectordAnalies.Form_Parts
                     }
                 case "M-MEASURE-DATA-OK":
                     {
-                        double dd = dSpartAct - cConfig.dNormalT;
+                        double dDev = dSpartAct - cConfig.dNormalT;
                         // "1" means within nominal+dDownDev to nominal+dUpDev, ends included, so a
                         // lower limit below nominal must be negative. Example: nominal 2.0, limits
                         // ±0.02 give 2.015 → "1" and 2.03 → "0".
-                        if (dd > cConfig.dUpDev || dd < cConfig.dDownDev)
+                        if (dDev > cConfig.dUpDev || dDev < cConfig.dDownDev)
                         {
                             sParas = "0";
                         }

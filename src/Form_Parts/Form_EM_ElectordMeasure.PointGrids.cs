@@ -290,7 +290,7 @@ namespace ElectordAnalies.Form_Parts
         private void CtrlTSMI_SelectDevOver_Click(object sender, EventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
-            bool bIsWorkPlan = false;
+            bool bIsDevOver = false;
             double dInDevDegree = 0.0;
             // Walks the grid rows while reading cMeaPntList by the same index, so the list must be
             // at least as long as the grid.
@@ -298,20 +298,20 @@ namespace ElectordAnalies.Form_Parts
             {
                 CElectordPoint pTargetPoint = this.cMeaPntList[i];
                 // FindEleBase is called a second time below. A point with no element is always
-                // treated as not a work plan.
+                // treated as not over the limit.
                 if (null == cWorkSpace.FindEleBase(pTargetPoint.sName))
                 {
-                    bIsWorkPlan = false;
+                    bIsDevOver = false;
                 }
                 else
                 {
-                    // GetGeoDevDeg sets bIsWorkPlan through ref. dInDevDegree is filled but not
+                    // GetGeoDevDeg sets bIsDevOver through ref. dInDevDegree is filled but not
                     // read here.
-                    this.cWorkSpace.FindEleBase(pTargetPoint.sName).cData.GetGeoDevDeg(ref bIsWorkPlan, ref dInDevDegree);
+                    this.cWorkSpace.FindEleBase(pTargetPoint.sName).cData.GetGeoDevDeg(ref bIsDevOver, ref dInDevDegree);
                 }
-                // Selects exactly the points whose element reports a work plan and clears all
+                // Selects exactly the points whose element reports an over-limit deviation and clears all
                 // others. Both the grid and bSelected are set.
-                if (bIsWorkPlan)
+                if (bIsDevOver)
                 {
                     pTargetPoint.bSelected = true;
                     CtrlDGV_MeasurePoint.Rows[i].Cells[0].Value = true;
@@ -326,22 +326,22 @@ namespace ElectordAnalies.Form_Parts
         }
         private void CtrlTSMI_SelectNotDevOver_Click(object sender, EventArgs e)
         {
-            bool bIsWorkPlan = false;
+            bool bIsDevOver = false;
             double dInDevDegree = 0.0;
             for (int i = 0; i < this.CtrlDGV_MeasurePoint.Rows.Count; i++)
             {
                 CElectordPoint pTargetPoint = this.cMeaPntList[i];
                 if (null == cWorkSpace.FindEleBase(pTargetPoint.sName))
                 {
-                    bIsWorkPlan = false;
+                    bIsDevOver = false;
                 }
                 else
                 {
-                    this.cWorkSpace.FindEleBase(pTargetPoint.sName).cData.GetGeoDevDeg(ref bIsWorkPlan, ref dInDevDegree);
+                    this.cWorkSpace.FindEleBase(pTargetPoint.sName).cData.GetGeoDevDeg(ref bIsDevOver, ref dInDevDegree);
                 }
                 // This is the inverse of CtrlTSMI_SelectDevOver_Click. Unlike that handler, it
                 // does not show the wait cursor.
-                if (bIsWorkPlan)
+                if (bIsDevOver)
                 {
                     pTargetPoint.bSelected = false;
                     CtrlDGV_MeasurePoint.Rows[i].Cells[0].Value = false;
@@ -637,8 +637,8 @@ namespace ElectordAnalies.Form_Parts
             if (dTargetGrid != null)
             {
                 dTargetGrid.EndEdit();
-                int nIndex = dTargetGrid.Rows.Count;
-                for (int i = 0; i < nIndex; i++)
+                int nCounts = dTargetGrid.Rows.Count;
+                for (int i = 0; i < nCounts; i++)
                 {
                     dTargetGrid.Rows[i].Cells[0].Value = true;
                 }
@@ -650,8 +650,8 @@ namespace ElectordAnalies.Form_Parts
             if (dTargetGrid != null)
             {
                 dTargetGrid.EndEdit();
-                int nIndex = dTargetGrid.Rows.Count;
-                for (int i = 0; i < nIndex; i++)
+                int nCounts = dTargetGrid.Rows.Count;
+                for (int i = 0; i < nCounts; i++)
                 {
                     // Reads EditedFormattedValue, so a checkbox toggled but not yet committed is
                     // inverted from its visible state.
@@ -665,9 +665,9 @@ namespace ElectordAnalies.Form_Parts
             if ((null != aTargetPointList) && (null != dTargetGrid))
             {
                 dTargetGrid.EndEdit();
-                int nIndex = dTargetGrid.Rows.Count;
+                int nCounts = dTargetGrid.Rows.Count;
                 CElectordPoint pTargetPoint;
-                for (int i = 0; i < nIndex; i++)
+                for (int i = 0; i < nCounts; i++)
                 {
                     // Indexes the list by grid row, so the list must have at least as many entries
                     // as the grid has rows.
@@ -689,8 +689,8 @@ namespace ElectordAnalies.Form_Parts
         {
             if ((null != aTargetPointList) && (null != dTargetGrid))
             {
-                int nIndex = dTargetGrid.Rows.Count;
-                for (int i = 0; i < nIndex; i++)
+                int nCounts = dTargetGrid.Rows.Count;
+                for (int i = 0; i < nCounts; i++)
                 {
                     // Stops at the first grid row with no matching list entry and logs an INDEX
                     // exception. The rows after it keep their old colour.
@@ -772,7 +772,7 @@ namespace ElectordAnalies.Form_Parts
         {
             if (e.Control && Keys.P == e.KeyCode)
             {
-                ((Button)this.CtrlBtn_Report).PerformClick();
+                this.CtrlBtn_Report.PerformClick();
             }
         }
         private void Form_EM_ElectordMeasure_MouseDown(object sender, MouseEventArgs e)
@@ -897,12 +897,12 @@ namespace ElectordAnalies.Form_Parts
 
         private void CtrlBtn_SelectCADPath_Click(object sender, EventArgs e)
         {
-            string sOldName = "";
+            string sNewPath = "";
             string sOldPath = this.cConfig.sCadPath;
-            this.ShowDialogToSelectDirectory(ref sOldName);
+            this.ShowDialogToSelectDirectory(ref sNewPath);
             // Compares the old path with the result of the dialog. Cancel returns the current
             // path, so nothing is written.
-            if (sOldPath != sOldName)
+            if (sOldPath != sNewPath)
             {                
                 // The new CAD path is saved to the config file before the module files are loaded
                 // again.
@@ -974,33 +974,33 @@ namespace ElectordAnalies.Form_Parts
             bool bIsGetMinuY = false;
             // A direction counts as axis-aligned only when its component is beyond ±0.998, which
             // is within about 3.6 degrees of the axis. The first such point per direction wins.
-            double dGetVector = 0.998;
+            double dAxisLimit = 0.998;
 
             CElectordPoint pPoint;
             for (int i = 0; i < nCounts; i++)
             {
                 pPoint = this.cPcsPntList[i];
-                if ((!bIsGetPlusX) && (pPoint.cVec.I > dGetVector) && (!bIsGetPlusX))
+                if ((!bIsGetPlusX) && (pPoint.cVec.I > dAxisLimit) && (!bIsGetPlusX))
                 {
                     this.cManualAutoTheoryPlus.X = pPoint.cPnt.X;
                     bIsGetPlusX = true;
                 }
-                if ((!bIsGetMinuX) && (pPoint.cVec.I < -dGetVector) && (!bIsGetMinuX))
+                if ((!bIsGetMinuX) && (pPoint.cVec.I < -dAxisLimit) && (!bIsGetMinuX))
                 {
                     this.cManualAutoTheoryMinu.X = pPoint.cPnt.X;
                     bIsGetMinuX = true;
                 }
-                if ((!bIsGetPlusY) && (pPoint.cVec.J > dGetVector) && (!bIsGetPlusY))
+                if ((!bIsGetPlusY) && (pPoint.cVec.J > dAxisLimit) && (!bIsGetPlusY))
                 {
                     this.cManualAutoTheoryPlus.Y = pPoint.cPnt.Y;
                     bIsGetPlusY = true;
                 }
-                if ((!bIsGetMinuY) && (pPoint.cVec.J < -dGetVector) && (!bIsGetMinuY))
+                if ((!bIsGetMinuY) && (pPoint.cVec.J < -dAxisLimit) && (!bIsGetMinuY))
                 {
                     this.cManualAutoTheoryMinu.Y = pPoint.cPnt.Y;
                     bIsGetMinuY = true;
                 }
-                if ((!bIsGetPlusZ) && (pPoint.cVec.K > dGetVector) && (!bIsGetPlusZ))
+                if ((!bIsGetPlusZ) && (pPoint.cVec.K > dAxisLimit) && (!bIsGetPlusZ))
                 {
                     this.cManualAutoTheoryPlus.Z = pPoint.cPnt.Z;
                     bIsGetPlusZ = true;
