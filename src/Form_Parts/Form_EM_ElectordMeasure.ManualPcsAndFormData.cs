@@ -343,7 +343,7 @@ namespace ElectordAnalies.Form_Parts
         /// Copies form values into cElectordMeasure and always returns true. The point lists are
         /// stored as copies.
         /// </summary>
-        private bool FormToDate()
+        private bool FormToData()
         {
             cElectordMeasure.dMaterialThickness = CPubData.ToDouble(CtrlTB_MaterialThick.Text);
             cElectordMeasure.bAutomaticAngle =

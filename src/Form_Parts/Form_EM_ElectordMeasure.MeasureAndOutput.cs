@@ -50,8 +50,8 @@ namespace ElectordAnalies.Form_Parts
             cMoveCtl.StopMove();
             eStep = enumStep.Idle;
             sDirect = "";
-            bFirstMeasrePnt = true;
-            nnMeasuredRepCount = 0;
+            bFirstMeasurePnt = true;
+            nMeasuredRepCount = 0;
             nMeasuredCount = 0;
 
             string strException = "";
@@ -726,7 +726,7 @@ namespace ElectordAnalies.Form_Parts
         /// </summary>
         private void SaveData()  //保存数据
         {
-            FormToDate();
+            FormToData();
 
             //电极校验软件保存测量结果,不管是否需要三条边 
             if (!cConfig.bAutomatic)
@@ -811,7 +811,7 @@ namespace ElectordAnalies.Form_Parts
 
         private void CtrlCB_MeasureUseColorPlane_CheckedChanged(object sender, EventArgs e)
         {
-            ChangUseForColoePlaneButtonEnable();
+            ChangeUseForColorPlaneButtonEnable();
         }
         #endregion
 

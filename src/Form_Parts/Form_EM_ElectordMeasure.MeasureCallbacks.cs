@@ -203,9 +203,9 @@ namespace ElectordAnalies.Form_Parts
             List<CPartData> cCmds = cMeasuringGeoPnt.cCreateData.AutoTouch().cPartDataList;
             cCmds.Clear();
 
-            // bFirstMeasrePnt is cleared here, so the lift from the current position happens once
+            // bFirstMeasurePnt is cleared here, so the lift from the current position happens once
             // per measuring run.
-            if (bFirstMeasrePnt)
+            if (bFirstMeasurePnt)
             {
                 //second position, move up
                 double x = 0, y = 0, z = 0;
@@ -214,7 +214,7 @@ namespace ElectordAnalies.Form_Parts
                 {
                     cCmds.Add(new CPartData(x, y, cCurPt.cSaftyPoint.Z, enumCmd.MCall.ToString()));
                 }
-                bFirstMeasrePnt = false;
+                bFirstMeasurePnt = false;
             }
             //second position, move up
             cCmds.Add(new CPartData(cCurPt.cSaftyPoint.X, cCurPt.cSaftyPoint.Y, cCurPt.cSaftyPoint.Z, enumCmd.MCall.ToString()));
@@ -403,7 +403,7 @@ namespace ElectordAnalies.Form_Parts
                     EndMeasure();
                     nCurrentRunningIndex = 0;
                     nMeasuredCount = 0;
-                    nnMeasuredRepCount = 0;
+                    nMeasuredRepCount = 0;
                     return;
                 }
 
@@ -411,7 +411,7 @@ namespace ElectordAnalies.Form_Parts
                 this.eStep = enumStep.MeaPnt;
                 nCurrentRunningIndex = 0;
                 nMeasuredCount = 0;
-                nnMeasuredRepCount = 0;
+                nMeasuredRepCount = 0;
 
                 // The coordinate-point approach and retract distances are replaced by the
                 // measuring-point distances before the measuring step starts.
@@ -483,7 +483,7 @@ namespace ElectordAnalies.Form_Parts
                     EndMeasure();
                     nCurrentRunningIndex = 0;
                     nMeasuredCount = 0;
-                    nnMeasuredRepCount = 0;
+                    nMeasuredRepCount = 0;
                     return;
                 }
 
@@ -491,7 +491,7 @@ namespace ElectordAnalies.Form_Parts
                 this.eStep = enumStep.MeaPnt;
                 nCurrentRunningIndex = 0;
                 nMeasuredCount = 0;
-                nnMeasuredRepCount = 0;
+                nMeasuredRepCount = 0;
 
                 SetMeadMeasurePara();
 

@@ -499,7 +499,7 @@ namespace ElectordAnalies.Form_Parts
 
                 if (0 < cWorkSpace.AddElement(cPnt))
                 {
-                    nnMeasuredRepCount++;
+                    nMeasuredRepCount++;
                 }
 
                 return 0;

@@ -20,7 +20,7 @@ namespace ElectordAnalies.Form_Parts
         /// <summary>
         /// 设置当平面测点是否选中时，其它颜色是否可用
         /// </summary>
-        private void ChangUseForColoePlaneButtonEnable()
+        private void ChangeUseForColorPlaneButtonEnable()
         {
             bool bEnable = CtrlCB_MeasureUseColorPlane.Checked;
             CtrlCB_MeasureUseColor1.Enabled = bEnable;
@@ -222,7 +222,7 @@ namespace ElectordAnalies.Form_Parts
             // ready.
             this.nRotateProbe = -1;
             nMeasuredCount = 0;
-            nnMeasuredRepCount = 0;
+            nMeasuredRepCount = 0;
         }
         #endregion
 
@@ -637,15 +637,15 @@ namespace ElectordAnalies.Form_Parts
                 }
             }
 
-            // After nGroupNumber points (not counting the repeats in nnMeasuredRepCount) a new
+            // After nGroupNumber points (not counting the repeats in nMeasuredRepCount) a new
             // group starts. Zero or a negative value turns grouping off.
-            if (nMeasuredCount - nnMeasuredRepCount >= cConfig.nGroupNumber && 0 < cConfig.nGroupNumber)
+            if (nMeasuredCount - nMeasuredRepCount >= cConfig.nGroupNumber && 0 < cConfig.nGroupNumber)
             {
                 string sGroupName = string.Format("{0}_GROUP_{1}", this.cElectordAnalies.sMeaPerfix, this.cWorkSpace.cProgram.cProGroupList.Count - 2);
                 Del_AddGroup fpAddGroup = new Del_AddGroup(AddGroup);
                 this.BeginInvoke(fpAddGroup, new object[] { sGroupName });
                 nMeasuredCount = 0;
-                nnMeasuredRepCount = 0;
+                nMeasuredRepCount = 0;
             }
 
             // Past the end, the run goes back to Idle with the index at 0 and reports completion.

@@ -458,7 +458,7 @@ namespace ElectordAnalies.Form_Parts
             }
 
             cPlnSol.WriteData();
-            FormToDate();
+            FormToData();
             cElectordMeasure.cPcsPntList.Clear();
             cElectordMeasure.SaveSol(cModul.sTgWsPath, sPartName);
             CWorkSpaceData workSpace = cWorkSpace.GetWorkSpaceData();

@@ -171,7 +171,7 @@ namespace ElectordAnalies.Form_Parts
             GetModuleFile();
 
             //设置使用上次平面手动中按钮是否使能
-            ChangUseForColoePlaneButtonEnable();
+            ChangeUseForColorPlaneButtonEnable();
 
             cServerFunction.ElectordAnaliesInit();
             if (bIsReset)

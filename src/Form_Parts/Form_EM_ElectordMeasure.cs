@@ -53,7 +53,7 @@ namespace ElectordAnalies.Form_Parts
         private CPnt cManualAutoTheoryPlus = new CPnt();
         private CPnt cManualAutoTheoryMinu = new CPnt();
         private string sDirect = "";
-        private bool bFirstMeasrePnt = true;
+        private bool bFirstMeasurePnt = true;
         private int nRotateProbe = -1;
 
         public CElectordPoint cMeasuringPnt;
@@ -81,7 +81,7 @@ namespace ElectordAnalies.Form_Parts
         private bool bDragIn;
         private int nMaxIndexOfMeaPnt;
         private int nMeasuredCount;
-        private int nnMeasuredRepCount;
+        private int nMeasuredRepCount;
         private bool bStartMove;
 
         protected bool bIsClose = true;
