@@ -13,7 +13,7 @@ using static ElectordAnalies.Tests.WindowTests;
 namespace ElectordAnalies.Tests
 {
     /// <summary>
-    /// J4-J10: host events, load and analyse, plane build, path and grid tools, point edit,
+    /// Host events, load and analyse, plane build, path and grid tools, point edit,
     /// program generation and DMIS, each on a fresh copy of the example model.
     /// </summary>
     public class CadTests : IDisposable

@@ -13,7 +13,7 @@ using static ElectordAnalies.Tests.WindowTests;
 namespace ElectordAnalies.Tests
 {
     /// <summary>
-    /// Configuration (J2), analyse data (J15), solutions (J16) and the command executor (J17).
+    /// Configuration, analyse data, solutions and the command executor.
     /// </summary>
     public class ConfigDataTests
     {

@@ -13,7 +13,7 @@ using Xunit;
 namespace ElectordAnalies.Tests
 {
     /// <summary>
-    /// J11-J14: measuring on the simulated machine, whose part is the model shifted by a known
+    /// Measuring on the simulated machine, whose part is the model shifted by a known
     /// offset, so that what the add-in builds must carry that offset.
     /// </summary>
     public class MeasureTests

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace ElectordAnalies.Tests
 {
-    /// <summary>J18 and J19: reports through the manager and the window's Report button.</summary>
+    /// <summary>Reports through the manager and the window's Report button.</summary>
     public class ReportTests
     {
         // Report folder and config file of one test; the model E001 / E001-01.prt is "loaded".
