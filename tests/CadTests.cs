@@ -61,11 +61,6 @@ namespace ElectordAnalies.Tests
             return window;
         }
 
-        static void Click(Control root, string name)
-        {
-            Find<Button>(root, name).PerformClick();
-        }
-
         static DataGridView Pcs(Form window)
         {
             return Find<DataGridView>(window, "CtrlDGV_CoordinatePoint");

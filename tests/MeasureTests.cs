@@ -83,7 +83,7 @@ namespace ElectordAnalies.Tests
             WindowTests.Find<ComboBox>(w, "CtrlComb_WorkpieceName").SelectedItem = "E1";
             WindowTests.Find<ComboBox>(w, "CtrlComb_WorkpieceNo").SelectedItem = "E1-01.prt";
             WindowTests.Find<CheckBox>(w, "CtrlCB_WorkpieceAutoAnalyse").Checked = bAutoAnalyse;
-            WindowTests.Find<Button>(w, "CtrlBtn_WorkpieceLoad").PerformClick();
+            WindowTests.Click(w, "CtrlBtn_WorkpieceLoad");
             return w;
         }
 
@@ -121,11 +121,6 @@ namespace ElectordAnalies.Tests
             return double.Parse((string)row.Cells[4].Value, CultureInfo.InvariantCulture);
         }
 
-        static void Click(Control root, string name)
-        {
-            WindowTests.Find<Button>(root, name).PerformClick();
-        }
-
         /// <summary>The end of a run: the analyse data is saved last.</summary>
         static bool Saved(TestHost host)
         {
@@ -159,7 +154,7 @@ namespace ElectordAnalies.Tests
             loaded?.Invoke(w);
             SaveFixture();
             WindowTests.Find<CheckBox>(w, "CtrlCB_CoordinateAccurateEstablishCoordinate").Checked = true;
-            WindowTests.Find<Button>(w, "CtrlBtn_Measure").PerformClick();
+            WindowTests.Click(w, "CtrlBtn_Measure");
             DataGridView mea = Grid(w, "CtrlDGV_MeasurePoint");
             Form_EM_ElectordRun run = RunWindow(w);
             Assert.True(Ui.WaitFor(() => mea.Rows.Cast<DataGridViewRow>().All(Measured) && !run.Visible && Saved(host), 15000));
@@ -191,7 +186,7 @@ namespace ElectordAnalies.Tests
                 Sink(host, 1, -0.02);
                 Sink(host, 2, 0.03);
                 WindowTests.Find<CheckBox>(w, "CtrlCB_CoordinateOnlyMeasure").Checked = true;
-                Click(w, "CtrlBtn_Measure");
+                WindowTests.Click(w, "CtrlBtn_Measure");
                 Assert.True(Ui.WaitFor(() => Math.Round(w.dFantness, 6) == 0.05, 15000));
                 Assert.True(Ui.WaitFor(() =>
                 {
@@ -232,7 +227,7 @@ namespace ElectordAnalies.Tests
                 SaveFixture();
                 CPubData.cLastException = null;
                 WindowTests.Find<CheckBox>(w, "CtrlCB_CoordinateAccurateEstablishCoordinate").Checked = true;
-                Click(w, "CtrlBtn_Measure");
+                WindowTests.Click(w, "CtrlBtn_Measure");
                 Assert.True(Ui.WaitFor(() => CPubData.cLastException != null, 15000));
                 Assert.Equal("坐标系建立失败!", CPubData.cLastException.sMessage);
                 Assert.False(CPublicHolder.cPcsManage.cPcsManageData.IsExist("FIX_1", enumPcsType.Csy));
@@ -254,10 +249,10 @@ namespace ElectordAnalies.Tests
                 string s = "";
                 Assert.Equal(0, host.Manager.Electord_ExcuCmd("M-START-MEASURE", ref s));
                 Form_EM_ElectordRun run = RunWindow(w);
-                Click(run, "CtruCBut_SNR_Stop");
+                WindowTests.Click(run, "CtruCBut_SNR_Stop");
                 host.Machine.nEntryMs = 5;
                 Assert.True(run.Visible);
-                Click(run, "CtruCBut_SNR_Skip");
+                WindowTests.Click(run, "CtruCBut_SNR_Skip");
                 var next = WindowTests.Find<Button>(run, "CtruCBut_SNR_Next");
                 while (run.Visible)
                 {
@@ -284,12 +279,12 @@ namespace ElectordAnalies.Tests
                 Form_EM_ElectordMeasure w = Load(host);
                 WindowTests.Find<TextBox>(w, "CtrlTB_NormalT").Text = "0";
                 int nMessages = Ui.Messages.Count;
-                Click(w, "CtrlBtn_Measure");
+                WindowTests.Click(w, "CtrlBtn_Measure");
                 Assert.Equal("火花位数值输入不正确！", Ui.Messages.Skip(nMessages).Single());
 
                 WindowTests.Find<TextBox>(w, "CtrlTB_NormalT").Text = "-0.1";
                 WindowTests.Find<CheckBox>(w, "CtrlCB_CoordinateAccurateEstablishCoordinate").Checked = true;
-                Click(w, "CtrlBtn_Measure");
+                WindowTests.Click(w, "CtrlBtn_Measure");
                 Assert.Equal("夹具坐标系不存在", host.Program.cExceptionList.Single().sMessage);
                 string s = "";
                 Assert.Equal(-1, host.Manager.Electord_ExcuCmd("M-START-MEASURE", ref s));
@@ -328,7 +323,7 @@ namespace ElectordAnalies.Tests
                 host.Machine.HandTouch(20, 0, -5, 1, 0, 0);
                 host.Machine.HandTouch(-20, 0, -5, -1, 0, 0);
                 host.Machine.HandTouch(0, 0, 0, 0, 0, 1);
-                Click(w, "CtrlBtn_Measure");
+                WindowTests.Click(w, "CtrlBtn_Measure");
                 Assert.Empty(w.OwnedForms.OfType<Form_EM_ElectordRun>());
                 Assert.Equal(0, CPublicHolder.cMeaPointList.Count);
             });
@@ -385,7 +380,7 @@ namespace ElectordAnalies.Tests
                 SaveFixture(5, 5, 5);
                 host.Machine.HandTouch(0, 0, 10, 0, 0, 1);
                 host.Machine.HandTouch(15, -15, 0, 0, 0, 1);
-                Click(w, "customButton1");
+                WindowTests.Click(w, "customButton1");
 
                 // The probe centre of the last touch, 1 above the top at 0.1, in FIX.
                 Assert.Equal(-3.9, cfg.dMaterialThickness, 6);

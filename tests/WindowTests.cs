@@ -12,6 +12,11 @@ namespace ElectordAnalies.Tests
             return (T)root.Controls.Find(name, true).Single();
         }
 
+        internal static void Click(Control root, string name)
+        {
+            Find<Button>(root, name).PerformClick();
+        }
+
         [Fact]
         public void ElectrodeWindowOpensOnceAndIsReusedAfterAClose()
         {

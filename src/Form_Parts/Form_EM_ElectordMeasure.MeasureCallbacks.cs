@@ -561,7 +561,6 @@ namespace ElectordAnalies.Form_Parts
             cConfig.dPcsOffset[1] = 0;
             cConfig.dPcsOffset[2] = 0;
             dAngle = 0;
-            dFantness = 0;
 
             // Flatness is the highest Z point less the lowest, as in ReEvalPcsPoint. For example,
             // Z values 0, 0.02 and -0.03 give 0.05.

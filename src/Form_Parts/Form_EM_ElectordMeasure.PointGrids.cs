@@ -309,8 +309,8 @@ namespace ElectordAnalies.Form_Parts
                     // read here.
                     this.cWorkSpace.FindEleBase(pTargetPoint.sName).cData.GetGeoDevDeg(ref bIsDevOver, ref dInDevDegree);
                 }
-                // Selects exactly the points whose element reports an over-limit deviation and clears all
-                // others. Both the grid and bSelected are set.
+                // Selects exactly the points whose element reports an over-limit deviation and
+                // clears all others. Both the grid and bSelected are set.
                 if (bIsDevOver)
                 {
                     pTargetPoint.bSelected = true;
