@@ -11,10 +11,14 @@ cp "$packages"/xunit.runner.console/2.9.3/tools/net48/xunit.* "$out"/
 runner="$out/xunit.console.exe"
 xvfb=""
 [ -n "${DISPLAY:-}" ] || xvfb="xvfb-run -a"
+# Mono's file dialog keeps its last folder under $HOME; a folder since deleted hangs it.
+home=$(mktemp -d)
+rm -f "$out/results.xml"
 set +e
-MONO_IOMAP=all MONO_VISUAL_STYLES=gtkplus $xvfb mono "$runner" "$out/ElectordAnalies.Tests.dll" -noshadow -appdomains denied -parallel none -xml "$out/results.xml" "$@"
+HOME=$home MONO_IOMAP=all MONO_VISUAL_STYLES=gtkplus $xvfb mono "$runner" "$out/ElectordAnalies.Tests.dll" -noshadow -appdomains denied -parallel none -xml "$out/results.xml" "$@"
 rc=$?
 set -e
+rm -rf "$home"
 python3 - "$out/results.xml" <<'PY'
 import sys, xml.etree.ElementTree as ET
 a = ET.parse(sys.argv[1]).getroot().find('assembly')
